@@ -109,7 +109,7 @@ namespace StochasticUta
             ClassVariables.SolvingOptimal = Optimal;
         }
 
-        public void initialize_Optimal(lpBase bs, double globalThres, double criteriaThres, int thPrio)
+        public void initialize_Optimal(object bs, double globalThres, double criteriaThres, int thPrio)
         {
         }
 

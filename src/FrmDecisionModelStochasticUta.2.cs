@@ -2,15 +2,12 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using DragNDrop;
-using ClassTransitive;
 using System.Collections.Generic;
-using MathNet.Numerics;
 
 namespace StochasticUta
 {
     public partial class FrmDecisionModelStochasticUta : Form
     {
-        ClassSolverVariables.ActionFinalStructure[] ActionFinalStructureArrayWithSegments;
         #region FIX ACTION FINAL STRUCTURE
 
         /// <summary>

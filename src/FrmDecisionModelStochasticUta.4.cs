@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using ClassSolverVariables;
-using ClassComputation;
-using ClassConvertClass;
+using static StochasticUta.ClassSolverVariables;
 using System.Windows.Forms.DataVisualization;
 using System.Windows.Forms.DataVisualization.Charting;
 

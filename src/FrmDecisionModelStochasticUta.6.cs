@@ -3,8 +3,6 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using StochasticUTA;
-using TalosWindowsForm;
 
 #endregion
 

@@ -12,7 +12,6 @@ using System.Net.NetworkInformation;
 
 using Microsoft.VisualBasic.Devices;
 using System.Drawing.Drawing2D;
-using System.Threading.Tasks.Schedulers;
 using System.Drawing.Printing;
 
 namespace StochasticUta

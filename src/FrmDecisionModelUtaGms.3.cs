@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using DataGridViewAutoFilter;
 
 #endregion
 
@@ -16,7 +15,6 @@ namespace StochasticUta
 
         #region Final Results Matrix
 
-        private ClassSolverVariables.ActionFinalStructure[] ActionFinalStructureArrayWithSegments;
         private void FixActionFinalStructureArray()
         {
             // Requires this form to be an MDI child of FrmMain; the cast throws

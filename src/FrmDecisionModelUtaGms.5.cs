@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Utilities;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace StochasticUta {

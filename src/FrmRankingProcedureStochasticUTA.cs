@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using ClassSolverVariables;
+using static StochasticUta.ClassSolverVariables;
 using System.IO;
 using DragNDrop;
 
