@@ -1434,6 +1434,10 @@ namespace StochasticUta
         //***********************************************************************
         private void FixActions()
         {
+            // The tables are first sized to the criteria, so a criterion added since the actions
+            // step was last reached has a slot to remove.
+            ClassForms.ListOfActionsForm.FillActionFinalStructureArray(true);
+
             // For every participant, the removed criterion's slot in each action is set to null.
             // The array is then compacted to one shorter, so [a, null, c] becomes [a, c].
             for (int i = 0; i < MainForm.NumberOfParticipants; i++)

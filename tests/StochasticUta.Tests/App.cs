@@ -1,0 +1,83 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+// The windows live in the static registry ClassForms, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace StochasticUta.Tests
+{
+    /// <summary>
+    /// Starts the program as Program.Main does and works its windows as a user would.
+    /// </summary>
+    static class App
+    {
+        static FrmMain Main;
+
+        /// <summary>
+        /// A new main window, shown; the previous one is closed. The process runs in / so that the
+        /// program's paths, built from its CodeBase the Windows way, land beside the exe
+        /// (MONO_IOMAP=all is set by the test command).
+        /// </summary>
+        public static FrmMain Start()
+        {
+            Environment.CurrentDirectory = "/";
+            Main = new FrmMain();
+            Main.Show();
+            Application.DoEvents();
+            return Main;
+        }
+
+        /// <summary>
+        /// A non-public member of a window, such as a private control.
+        /// </summary>
+        public static T Get<T>(object owner, string name)
+        {
+            const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            FieldInfo field = owner.GetType().GetField(name, Flags);
+            return (T)field.GetValue(owner);
+        }
+
+        /// <summary>
+        /// Runs a handler of a window by name, as its control would.
+        /// </summary>
+        public static void Raise(object owner, string handler, EventArgs e = null)
+        {
+            const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            owner.GetType().GetMethod(handler, Flags).Invoke(owner, new object[] { owner, e ?? EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Answers the next modal window (a message box or a dialog) that opens while action runs,
+        /// after handle has worked on it; returns the text of the window's first label.
+        /// </summary>
+        public static string Answer(Action action, Action<Form> handle)
+        {
+            string text = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.Modal)
+                    {
+                        timer.Stop();
+                        text = form.Text;
+                        foreach (Control control in form.Controls)
+                            if (control is Label)
+                                text = control.Text;
+                        handle(form);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            action();
+            timer.Stop();
+            Application.DoEvents();
+            return text;
+        }
+    }
+}
