@@ -51,6 +51,11 @@ namespace StochasticUta
         public System.Windows.Forms.ToolStripMenuItem MenuDataComparison;
         public System.Windows.Forms.ToolStripMenuItem MenuRobustness;
         public System.Windows.Forms.ToolStripMenuItem MenuMulticriteriaTable;
+        public System.Windows.Forms.ToolStripMenuItem MenuTools;
+        public System.Windows.Forms.ToolStripMenuItem MenuSolverForLp;
+        public System.Windows.Forms.ToolStripMenuItem MenuOptions;
+        public System.Windows.Forms.ToolStripMenuItem MenuHelp;
+        public System.Windows.Forms.ToolStripMenuItem MenuHelpContents;
         public System.Windows.Forms.ToolStrip MainToolStrip;
         public System.Windows.Forms.ToolStripButton ToolNewProject;
         public System.Windows.Forms.ToolStripButton ToolOpen;
@@ -162,6 +167,65 @@ namespace StochasticUta
             ClassForms.MulticriteriaEvaluationTableForm.BringToFront();
         }
 
+        /// <summary>
+        /// The LP solver only hides when closed, so its one window is looked up by name among the
+        /// MDI children, as ResetSolver does, and made the first time.
+        /// </summary>
+        private void MenuSolverForLp_Click(object sender, EventArgs e)
+        {
+            foreach (Form frm in MdiChildren)
+                if (frm.Name == "FrmSolverForLp")
+                {
+                    frm.Show();
+                    frm.BringToFront();
+                    return;
+                }
+            new FrmSolverForLp { MdiParent = this }.Show();
+        }
+
+        /// <summary>
+        /// The options dialog opens with the algorithm selection's options; Accept copies them
+        /// back. The post-solve boxes go first, since checking one checks Maximum UTA.
+        /// </summary>
+        private void MenuOptions_Click(object sender, EventArgs e)
+        {
+            FrmAlgorithmSelection AlgorithmSelection = ClassForms.AlgorithmSelectionForm;
+            FrmOptionsPanel OptionsPanel = new FrmOptionsPanel();
+            OptionsPanel.CheckPostSolve.Checked = AlgorithmSelection.CheckPostSolve.Checked;
+            OptionsPanel.RadioMaxUta.Checked = AlgorithmSelection.CheckMaxUta.Checked;
+            OptionsPanel.RadioMaxMinUta.Checked = AlgorithmSelection.CheckMaxMinUta.Checked;
+            OptionsPanel.RadioMaxW.Checked = AlgorithmSelection.CheckMaxW.Checked;
+            OptionsPanel.RadioMaxMinW.Checked = AlgorithmSelection.CheckMaxMinW.Checked;
+            OptionsPanel.RadioManasNedoma.Checked = AlgorithmSelection.CheckManasNedoma.Checked;
+            OptionsPanel.NumGlobalThreshold.Value = AlgorithmSelection.NumGlobalThreshold.Value;
+            OptionsPanel.NumCriteriaThreshold.Value = AlgorithmSelection.NumCriteriaThreshold.Value;
+            OptionsPanel.NumNearThreshold.Value = AlgorithmSelection.NumNearThreshold.Value;
+            OptionsPanel.NumDeltavalue.Value = AlgorithmSelection.NumDeltavalue.Value;
+
+            if (OptionsPanel.ShowDialog() == DialogResult.OK)
+            {
+                AlgorithmSelection.CheckPostSolve.Checked = OptionsPanel.CheckPostSolve.Checked;
+                AlgorithmSelection.CheckMaxUta.Checked = OptionsPanel.RadioMaxUta.Checked;
+                AlgorithmSelection.CheckMaxMinUta.Checked = OptionsPanel.RadioMaxMinUta.Checked;
+                AlgorithmSelection.CheckMaxW.Checked = OptionsPanel.RadioMaxW.Checked;
+                AlgorithmSelection.CheckMaxMinW.Checked = OptionsPanel.RadioMaxMinW.Checked;
+                AlgorithmSelection.CheckManasNedoma.Checked = OptionsPanel.RadioManasNedoma.Checked;
+                AlgorithmSelection.NumGlobalThreshold.Value = OptionsPanel.NumGlobalThreshold.Value;
+                AlgorithmSelection.NumCriteriaThreshold.Value = OptionsPanel.NumCriteriaThreshold.Value;
+                AlgorithmSelection.NumNearThreshold.Value = OptionsPanel.NumNearThreshold.Value;
+                AlgorithmSelection.NumDeltavalue.Value = OptionsPanel.NumDeltavalue.Value;
+            }
+            OptionsPanel.Dispose();
+        }
+
+        /// <summary>
+        /// The help window closes for good, so a new one is made each time.
+        /// </summary>
+        private void MenuHelpContents_Click(object sender, EventArgs e)
+        {
+            new FrmHelpContents { MdiParent = this }.Show();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -193,6 +257,11 @@ namespace StochasticUta
             this.MenuDataComparison = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuRobustness = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuMulticriteriaTable = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuTools = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuSolverForLp = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuOptions = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuHelp = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuHelpContents = new System.Windows.Forms.ToolStripMenuItem();
             this.MainToolStrip = new System.Windows.Forms.ToolStrip();
             this.ToolNewProject = new System.Windows.Forms.ToolStripButton();
             this.ToolOpen = new System.Windows.Forms.ToolStripButton();
@@ -220,7 +289,9 @@ namespace StochasticUta
             // 
             this.MainMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.MenuFile,
-            this.MenuView});
+            this.MenuView,
+            this.MenuTools,
+            this.MenuHelp});
             this.MainMenu.Name = "MainMenu";
             this.MainMenu.TabIndex = 0;
             // 
@@ -334,6 +405,39 @@ namespace StochasticUta
             this.MenuMulticriteriaTable.Name = "MenuMulticriteriaTable";
             this.MenuMulticriteriaTable.Text = "Multicriteria &Table";
             this.MenuMulticriteriaTable.Click += new System.EventHandler(this.MenuMulticriteriaTable_Click);
+            // 
+            // MenuTools
+            // 
+            this.MenuTools.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.MenuSolverForLp,
+            this.MenuOptions});
+            this.MenuTools.Name = "MenuTools";
+            this.MenuTools.Text = "&Tools";
+            // 
+            // MenuSolverForLp
+            // 
+            this.MenuSolverForLp.Name = "MenuSolverForLp";
+            this.MenuSolverForLp.Text = "&Solver for Linear Problems";
+            this.MenuSolverForLp.Click += new System.EventHandler(this.MenuSolverForLp_Click);
+            // 
+            // MenuOptions
+            // 
+            this.MenuOptions.Name = "MenuOptions";
+            this.MenuOptions.Text = "&Options";
+            this.MenuOptions.Click += new System.EventHandler(this.MenuOptions_Click);
+            // 
+            // MenuHelp
+            // 
+            this.MenuHelp.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.MenuHelpContents});
+            this.MenuHelp.Name = "MenuHelp";
+            this.MenuHelp.Text = "&Help";
+            // 
+            // MenuHelpContents
+            // 
+            this.MenuHelpContents.Name = "MenuHelpContents";
+            this.MenuHelpContents.Text = "Help &Contents";
+            this.MenuHelpContents.Click += new System.EventHandler(this.MenuHelpContents_Click);
             // 
             // MainToolStrip
             // 

@@ -184,6 +184,11 @@ namespace StochasticUta
             0,
             0,
             131072});
+            this.NumDeltavalue.Minimum = new decimal(new int[] {
+            1,
+            0,
+            0,
+            196608});
             this.NumDeltavalue.Name = "NumDeltavalue";
             this.NumDeltavalue.Size = new System.Drawing.Size(128, 25);
             this.NumDeltavalue.TabIndex = 70;

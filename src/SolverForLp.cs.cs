@@ -49,8 +49,10 @@ namespace StochasticUta {
 			if (TextBoxLinearProgram.Text != "") {
 				try {
 					lvVariables.Items.Clear();
-					 dirName =	Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).Remove(0, 6) +
-						"\\LpSolver";
+					// The full path, since Mono's File.Exists and File.Delete miss a relative path
+					// written with backslashes.
+					 dirName =	Path.GetFullPath(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).Remove(0, 6) +
+						"\\LpSolver");
 					// Old input and result files are deleted first so a failed solve cannot leave
 					// a previous run's results to be read back.
 					if (File.Exists(dirName + "\\LPSolver.lp")) File.Delete(dirName + "\\LPSolver.lp");
