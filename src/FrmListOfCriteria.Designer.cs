@@ -34,6 +34,7 @@ namespace StochasticUta
             this.DefineToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.DefineCriterionFunctionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.DefineThresholdToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.GroupBox1 = new System.Windows.Forms.GroupBox();
             this.ButtonClear = new System.Windows.Forms.Button();
             this.LabelCrStatus = new System.Windows.Forms.Label();
@@ -207,9 +208,10 @@ namespace StochasticUta
             this.ContextMenuStripCriteria.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.DefineToolStripMenuItem,
             this.toolStripSeparator1,
-            this.DefineCriterionFunctionToolStripMenuItem});
+            this.DefineCriterionFunctionToolStripMenuItem,
+            this.DefineThresholdToolStripMenuItem});
             this.ContextMenuStripCriteria.Name = "ContextMenuStripCriteria";
-            this.ContextMenuStripCriteria.Size = new System.Drawing.Size(244, 58);
+            this.ContextMenuStripCriteria.Size = new System.Drawing.Size(244, 82);
             // 
             // DefineToolStripMenuItem
             // 
@@ -229,6 +231,13 @@ namespace StochasticUta
             this.DefineCriterionFunctionToolStripMenuItem.Size = new System.Drawing.Size(243, 24);
             this.DefineCriterionFunctionToolStripMenuItem.Text = "Define Criterion Function";
             this.DefineCriterionFunctionToolStripMenuItem.Click += new System.EventHandler(this.DefineCriterionFunctionToolStripMenuItem_Click);
+            // 
+            // DefineThresholdToolStripMenuItem
+            // 
+            this.DefineThresholdToolStripMenuItem.Name = "DefineThresholdToolStripMenuItem";
+            this.DefineThresholdToolStripMenuItem.Size = new System.Drawing.Size(243, 24);
+            this.DefineThresholdToolStripMenuItem.Text = "Define Criterion Threshold";
+            this.DefineThresholdToolStripMenuItem.Click += new System.EventHandler(this.DefineThresholdToolStripMenuItem_Click);
             // 
             // GroupBox1
             // 
@@ -663,6 +672,7 @@ namespace StochasticUta
         public System.Windows.Forms.Button ButtonNext;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripMenuItem DefineCriterionFunctionToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem DefineThresholdToolStripMenuItem;
         private System.Windows.Forms.ColumnHeader ColumnHeaderFunction;
         public System.Windows.Forms.Button ButtonEditCriterion;
         public System.Windows.Forms.Button ButtonRemoveCriterion;

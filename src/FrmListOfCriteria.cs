@@ -811,6 +811,31 @@ namespace StochasticUta
             }
         }
 
+        //***********************************************************************
+        // DefineThresholdToolStripMenuItem_Click() -                        EVENT
+        //***********************************************************************
+        // When clicking context menu define threshold.
+        //-------------------------------------------------------------------- INPUT
+        // (object sender, EventArgs e) - Button Click.
+        //------------------------------------------------------------------ GLOBALS
+        // [W] MainForm
+        //------------------------------------------------------------------ RETURN
+        // Nothing.
+        //***********************************************************************
+        private void DefineThresholdToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (ListCriteria.SelectedItems.Count > 0)
+            {
+                int selectedItem = ListCriteria.SelectedItems[0].Index;
+                FrmCriterionTheshold Threshold = new FrmCriterionTheshold();
+                Threshold.TextValue.Text = MainForm.CriteriaThreshold[selectedItem].ToString();
+                Threshold.TextCriterionName.Text = ListCriteria.SelectedItems[0].Text;
+
+                if (Threshold.ShowDialog() == DialogResult.OK)
+                    MainForm.CriteriaThreshold[selectedItem] = Convert.ToSingle(Threshold.TextValue.Text);
+            }
+        }
+
     #endregion
 
 
@@ -897,12 +922,14 @@ namespace StochasticUta
         private void ListCriteria_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Items 0 and 1 are "Define Best Value" and its separator, shown only for continuous
-            // criteria. Item 2, the value function, is shown for any selected row.
+            // criteria. Items 2 and 3, the value function and the threshold, are shown for any
+            // selected row.
             if (ListCriteria.SelectedItems.Count == 0)
             {
                 ContextMenuStripCriteria.Items[0].Visible = false;
                 ContextMenuStripCriteria.Items[1].Visible = false;
                 ContextMenuStripCriteria.Items[2].Visible = false;
+                ContextMenuStripCriteria.Items[3].Visible = false;
             }
             else
             {
@@ -911,12 +938,14 @@ namespace StochasticUta
                     ContextMenuStripCriteria.Items[0].Visible = true;
                     ContextMenuStripCriteria.Items[1].Visible = true;
                     ContextMenuStripCriteria.Items[2].Visible = true;
+                    ContextMenuStripCriteria.Items[3].Visible = true;
                 }
                 else
                 {
                     ContextMenuStripCriteria.Items[0].Visible = false;
                     ContextMenuStripCriteria.Items[1].Visible = false;
                     ContextMenuStripCriteria.Items[2].Visible = true;
+                    ContextMenuStripCriteria.Items[3].Visible = true;
                 }
             }
         }
@@ -1573,7 +1602,11 @@ namespace StochasticUta
             MainForm.CurrentParticipantStochasticUTARanking = 1;
             MainForm.CurrentParticipantUtaGmsRanking = 1;
             MainForm.CurrentParticipantExtremeRanking = 1;
+            MainForm.CurrentParticipantStochasticUTADecisionModel = 1;
+            MainForm.CurrentParticipantUtaGmsDecisionModel = 1;
+            MainForm.CurrentDataComparison = 1;
             MainForm.NumberOfParticipants = 1;
+            MainForm.CriteriaThreshold = new float[0];
             // The criteria rows are cleared before the solver variables are replaced, so nothing
             // rebuilds from old rows.
             ListCriteria.Items.Clear();
@@ -1605,6 +1638,8 @@ namespace StochasticUta
             MainForm.VariablesClass = new ClassSolverVariables();
             MainForm.TempVariablesClass = new ClassSolverVariables();
             MainForm.VariablesClass.ActionFinalStructureArray = new ClassSolverVariables.ActionFinalStructure[0];
+            ClassForms.ListOfActionsForm.ActionFinalStructureArrayArray = Array.CreateInstance(typeof(ClassSolverVariables.ActionFinalStructure[]), MainForm.NumberOfParticipants);
+            ClassForms.ListOfActionsForm.ActionFinalStructureArrayArray.SetValue(MainForm.VariablesClass.ActionFinalStructureArray, 0);
 
             // Commands that need a loaded or solved model are disabled until new data exists.
             MainForm.MenuClose.Enabled = false;

@@ -50,33 +50,51 @@ namespace StochasticUta.Tests
         }
 
         /// <summary>
-        /// Answers the next modal window (a message box or a dialog) that opens while action runs,
-        /// after handle has worked on it; returns the text of the window's first label.
+        /// Answers the next modal window that which picks (dialogs may open one over another),
+        /// while action runs.
         /// </summary>
-        public static string Answer(Action action, Action<Form> handle)
+        public static void Answer(Action action, Func<Form, bool> which, Action<Form> handle)
         {
-            string text = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms)
-                {
-                    if (form.Modal)
+                    if (form.Modal && which(form))
                     {
                         timer.Stop();
-                        text = form.Text;
-                        foreach (Control control in form.Controls)
-                            if (control is Label)
-                                text = control.Text;
                         handle(form);
                         return;
                     }
-                }
             };
             timer.Start();
             action();
             timer.Stop();
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Answers the next modal window that opens while action runs.
+        /// </summary>
+        public static void Answer(Action action, Action<Form> handle)
+        {
+            Answer(action, form => true, handle);
+        }
+
+        /// <summary>
+        /// Answers the next dialog of type T that opens while action runs.
+        /// </summary>
+        public static void Answer<T>(Action action, Action<T> handle) where T : Form
+        {
+            Answer(action, form => form is T, form => handle((T)form));
+        }
+
+        /// <summary>
+        /// The text of the message box that action opens, answered with result.
+        /// </summary>
+        public static string Message(Action action, DialogResult result = DialogResult.OK)
+        {
+            string text = null;
+            Answer(action, form => form.GetType().Name == "MessageBoxForm", form => { text = Get<string>(form, "msgbox_text"); form.DialogResult = result; });
             return text;
         }
     }

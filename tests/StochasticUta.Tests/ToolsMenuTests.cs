@@ -32,10 +32,9 @@ namespace StochasticUta.Tests
             FrmSolverForLp solver = OpenSolver(App.Start());
             solver.TextBoxLinearProgram.Text = Lp;
             solver.ButtonSolve.PerformClick();
-            string message = null;
 
             solver.TextBoxLinearProgram.Text = Lp.Replace("75;", "75");
-            App.Answer(() => solver.ButtonSolve.PerformClick(), box => { message = App.Get<string>(box, "msgbox_text"); box.Close(); });
+            string message = App.Message(() => solver.ButtonSolve.PerformClick());
 
             Assert.StartsWith("EXCEPTION:", message);
             Assert.Empty(solver.lvVariables.Items);
