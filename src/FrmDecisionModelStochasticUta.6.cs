@@ -1227,13 +1227,13 @@ namespace StochasticUta
                         var denominator = 0.0;
                         var countA = 0;
 
-                        // Normalisation covers subitems 1 to countA - 1, where countA is the
-                        // number of headers starting with "w".
+                        // Normalisation covers subitems 1 to countA, where countA is the number
+                        // of headers starting with "w".
                         for (var i = 1; i < ClassForms.ResultsForm.ListResults.Columns.Count; i++)
                             if (ClassForms.ResultsForm.ListResults.Columns[i].Text.StartsWith("w")) countA = countA + 1;
-                        for (var i = 1; i < countA; i++)
+                        for (var i = 1; i <= countA; i++)
                             denominator = denominator + Convert.ToDouble(MANAS_NEDOMAli.SubItems[i].Text);
-                        for (var i = 1; i < countA; i++)
+                        for (var i = 1; i <= countA; i++)
                             MANAS_NEDOMAli.SubItems[i].Text = string.Format("{0:0.000}",
                                 Math.Round(Convert.ToDouble(MANAS_NEDOMAli.SubItems[i].Text)/denominator, 3));
 
