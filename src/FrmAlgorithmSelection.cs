@@ -879,7 +879,7 @@ namespace StochasticUta
             this.GroupBox4.ForeColor = System.Drawing.Color.SlateGray;
             this.GroupBox4.Location = new System.Drawing.Point(2, 2);
             this.GroupBox4.Name = "GroupBox4";
-            this.GroupBox4.Size = new System.Drawing.Size(852, 62);
+            this.GroupBox4.Size = new System.Drawing.Size(852, 145);
             this.GroupBox4.TabIndex = 2;
             this.GroupBox4.TabStop = false;
             this.GroupBox4.Text = "Basic Algorithm";
@@ -895,7 +895,6 @@ namespace StochasticUta
             this.RadioExtremeRanking.TabIndex = 3;
             this.RadioExtremeRanking.Text = "Extreme Ranking";
             this.RadioExtremeRanking.UseVisualStyleBackColor = true;
-            this.RadioExtremeRanking.Visible = false;
             this.RadioExtremeRanking.CheckedChanged += new System.EventHandler(this.RadioExtremeRanking_CheckedChanged);
             // 
             // RadioUtaGms
@@ -909,7 +908,6 @@ namespace StochasticUta
             this.RadioUtaGms.TabIndex = 2;
             this.RadioUtaGms.Text = "UTA GMS";
             this.RadioUtaGms.UseVisualStyleBackColor = true;
-            this.RadioUtaGms.Visible = false;
             this.RadioUtaGms.CheckedChanged += new System.EventHandler(this.RadioUtaGms_CheckedChanged);
             // 
             // RadioSmaa

@@ -100,10 +100,13 @@ namespace StochasticUta
                 SimplexTableRowsArray[SimplexTableRowsArray.Length - 1]._row[i] = 1; //CONSTRAINTSET 1
             }
 
-            // Pads every row with zeros to the length of the last constraint row, which holds the
-            // highest strict-preference column. This relies on the last strict row being the
-            // longest, which holds when the final ranked pair is strict.
-            int colCountTemp = SimplexTableRowsArray[SimplexTableRowsArray.Length - 2]._row.Length;
+            // Pads every row with zeros to the length of the widest row, the one holding the
+            // highest strict-preference column.
+            int colCountTemp = 0;
+            for (int i = 0; i < SimplexTableRowsArray.Length; i++)
+            {
+                colCountTemp = Math.Max(colCountTemp, SimplexTableRowsArray[i]._row.Length);
+            }
             for (int i = 0; i < SimplexTableRowsArray.Length; i++)
             {
                 int colCountTemp2 = SimplexTableRowsArray[i]._row.Length;

@@ -454,6 +454,33 @@ namespace StochasticUta
                     MainForm.VariablesClass.ActionGlobalUtilityStructureArray[iterator].ActionGlobalUtilityNormalWithErrorsRounded = "-";
                 }
 
+                // UTA GMS and Extreme Ranking share one decision-model form, which gets the same
+                // reference rows; its FixResults fills its own problem-solving list.
+                if (ClassForms.AlgorithmSelectionForm.RadioUtaGms.Checked || ClassForms.AlgorithmSelectionForm.RadioExtremeRanking.Checked)
+                {
+                    ClassForms.DecisionModelUtaGmsForm.ListReferenceActions.Columns.Clear();
+                    ClassForms.DecisionModelUtaGmsForm.ListReferenceActions.Items.Clear();
+                    foreach (ColumnHeader column in this.ListReferenceActions.Columns)
+                    {
+                        ClassForms.DecisionModelUtaGmsForm.ListReferenceActions.Columns.Add((ColumnHeader)column.Clone());
+                    }
+                    foreach (ListViewItem itemParam in this.ListReferenceActions.Items)
+                    {
+                        ClassForms.DecisionModelUtaGmsForm.ListReferenceActions.Items.Add((ListViewItem)itemParam.Clone());
+                    }
+                    this.MainForm.CurrentParticipantUtaGmsDecisionModel = this.MainForm.CurrentParticipantStochasticUTARanking;
+                    ClassForms.DecisionModelUtaGmsForm.LabelParticipants.Text = this.MainForm.CurrentParticipantStochasticUTARanking + "/" + this.MainForm.NumberOfParticipants;
+                    ClassForms.DecisionModelUtaGmsForm.NumCriteriaThreshold.Value = Convert.ToDecimal(ClassForms.DecisionModelUtaGmsForm.CriteriaPreferenceThreshold);
+                    ClassForms.DecisionModelUtaGmsForm.NumDeltavalue.Value = Convert.ToDecimal(ClassForms.DecisionModelUtaGmsForm.Deltavalue);
+                    ClassForms.DecisionModelUtaGmsForm.NumGlobalThreshold.Value = Convert.ToDecimal(ClassForms.DecisionModelUtaGmsForm.GlobalPreferenceThreshold);
+                    ClassForms.DecisionModelUtaGmsForm.NumNearThreshold.Value = Convert.ToDecimal(ClassForms.DecisionModelUtaGmsForm.Kappavalue);
+                    ClassForms.DecisionModelUtaGmsForm.ButtonSolve.Focus();
+                    ClassForms.DecisionModelUtaGmsForm.SolveProblem();
+                    this.Hide();
+                    ClassForms.DecisionModelUtaGmsForm.Show();
+                    return;
+                }
+
                 // Only unranked actions are listed on the problem-solving form.
                 for (iterator = 0; iterator < (i + count); iterator++)
                 {
