@@ -27,8 +27,8 @@ namespace StochasticUta
         public static FrmDecisionModelUtaGms DecisionModelUtaGmsForm;
         public static FrmDecisionModelUtaGms DecisionModelExtremeRankingForm;
 
-        public static FrmProblemSolvingStochasticUta ProblemSolvingStochasticUtaForm;
-        public static FrmProblemSolvingUtaGms ProblemSolvingUtaGmsForm;
+        public static FrmProblemSolving ProblemSolvingStochasticUtaForm;
+        public static FrmProblemSolving ProblemSolvingUtaGmsForm;
         public static FrmProblemSolvingSmaa ProblemSolvingSmaaForm;
 
         public static FrmResultsForm ResultsForm;
@@ -64,8 +64,8 @@ namespace StochasticUta
             DecisionModelUtaGmsForm = new FrmDecisionModelUtaGms { MdiParent = MainForm, MainForm = MainForm };
             DecisionModelExtremeRankingForm = DecisionModelUtaGmsForm;
 
-            ProblemSolvingStochasticUtaForm = new FrmProblemSolvingStochasticUta { MdiParent = MainForm };
-            ProblemSolvingUtaGmsForm = new FrmProblemSolvingUtaGms { MdiParent = MainForm, MainForm = MainForm };
+            ProblemSolvingStochasticUtaForm = new FrmProblemSolving { MdiParent = MainForm, MainForm = MainForm, DecisionModel = DecisionModelStochasticUtaForm, Text = "Problem Solving - Stochastic UTA" };
+            ProblemSolvingUtaGmsForm = new FrmProblemSolving { MdiParent = MainForm, MainForm = MainForm, DecisionModel = DecisionModelUtaGmsForm, Text = "Problem Solving - UTA-GMS" };
             ProblemSolvingSmaaForm = new FrmProblemSolvingSmaa { MdiParent = MainForm };
 
             ResultsForm = new FrmResultsForm { MdiParent = MainForm };

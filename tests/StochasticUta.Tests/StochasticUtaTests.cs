@@ -236,7 +236,7 @@ namespace StochasticUta.Tests
             Assert.Equal(new[] { "0", "0.500", "1.000" }, utilities.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Take(3).Select(value => value.Text));
 
             model.ButtonNext.PerformClick();
-            FrmProblemSolvingStochasticUta solving = ClassForms.ProblemSolvingStochasticUtaForm;
+            FrmProblemSolving solving = ClassForms.ProblemSolvingStochasticUtaForm;
             Assert.True(solving.Visible && !model.Visible);
             Assert.Equal(new[] { "A", "B", "D", "C" }, solving.ListActions.Items.Cast<ListViewItem>().Select(item => item.Text));
             solving.ButtonPrevious.PerformClick();

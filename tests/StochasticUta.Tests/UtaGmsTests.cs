@@ -40,7 +40,7 @@ namespace StochasticUta.Tests
             Assert.Equal(new[] { "c1", "c2" }, ClassForms.ClassificationOnTheWeightsForm.TabControlClassificationOnTheWeights.TabPages.Cast<TabPage>().Select(page => page.Text));
 
             model.ButtonNext.PerformClick();
-            FrmProblemSolvingUtaGms solving = ClassForms.ProblemSolvingUtaGmsForm;
+            FrmProblemSolving solving = ClassForms.ProblemSolvingUtaGmsForm;
             Assert.True(solving.Visible && !model.Visible);
             Assert.Equal(new[] { "A 0.933", "B 0.567", "D 0.433", "C 0.200" }, solving.ListActions.Items.Cast<ListViewItem>().Select(item => item.Text + " " + item.SubItems[1].Text));
             solving.ButtonPrevious.PerformClick();

@@ -4,20 +4,24 @@ using System.Windows.Forms;
 namespace StochasticUta
 {
     /// <summary>
-    /// Last step of the UTA-GMS process: ListActions shows each action with its global
-    /// utility; FrmDecisionModelUtaGms.FixResults fills it and sorts it by utility, highest
-    /// first, with a ListViewColumnSorter. Previous goes back to the decision model.
+    /// Last step of Stochastic UTA and of UTA-GMS: ListActions shows each action with its global
+    /// utility; the decision model's FixResults fills it and sorts it by utility, highest first,
+    /// with a ListViewColumnSorter. Previous goes back to that decision model.
     /// </summary>
-    public class FrmProblemSolvingUtaGms : System.Windows.Forms.Form
+    public class FrmProblemSolving : System.Windows.Forms.Form
     {
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
         /// Set by ClassForms when the window is created; the simplex solver reads
-        /// MainForm.SolveSmaa through it.
+        /// MainForm.SolveSmaa through the UTA-GMS one.
         /// </summary>
         public FrmMain MainForm;
 
+        /// <summary>
+        /// The decision model that Previous goes back to.
+        /// </summary>
+        public Form DecisionModel;
         private System.Windows.Forms.Panel PanelMiddleBg;
         private System.Windows.Forms.GroupBox GroupBox1;
         public System.Windows.Forms.ListView ListActions;
@@ -26,12 +30,12 @@ namespace StochasticUta
         private System.Windows.Forms.Panel PanelBottomBg;
         public System.Windows.Forms.Button ButtonPrevious;
 
-        public FrmProblemSolvingUtaGms()
+        public FrmProblemSolving()
         {
             InitializeComponent();
         }
 
-        private void FrmProblemSolvingUtaGms_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+        private void FrmProblemSolving_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
             // Only the main window closing closes it; otherwise it is hidden and kept for reuse.
             if (e.CloseReason != System.Windows.Forms.CloseReason.MdiFormClosing)
@@ -45,9 +49,9 @@ namespace StochasticUta
         {
             // Focus is set on the decision model's Next button before it is shown, as the decision
             // model does for this form's Previous button.
-            ClassForms.DecisionModelUtaGmsForm.ButtonNext.Focus();
+            ((Button)DecisionModel.AcceptButton).Focus();
             this.Hide();
-            ClassForms.DecisionModelUtaGmsForm.Show();
+            DecisionModel.Show();
         }
 
         protected override void Dispose(bool disposing)
@@ -156,7 +160,7 @@ namespace StochasticUta
             this.ButtonPrevious.UseVisualStyleBackColor = false;
             this.ButtonPrevious.Click += new System.EventHandler(this.ButtonPrevious_Click);
             // 
-            // FrmProblemSolvingUtaGms
+            // FrmProblemSolving
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -168,11 +172,11 @@ namespace StochasticUta
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "FrmProblemSolvingUtaGms";
+            this.Name = "FrmProblemSolving";
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Problem Solving - UTA-GMS";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmProblemSolvingUtaGms_FormClosing);
+            this.Text = "Problem Solving";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmProblemSolving_FormClosing);
             this.PanelMiddleBg.ResumeLayout(false);
             this.GroupBox1.ResumeLayout(false);
             this.PanelBottomBg.ResumeLayout(false);
