@@ -89,6 +89,9 @@ namespace StochasticUta
 					globalUtilityNormal += (double)Convert.ToSingle(posibility) * Convert.ToDouble(this.uUtilitiesNormal[utilityIndex].Split(new char[1] { '=' })[1]);
 					utilityIndex++;
 				}
+				// The ranking step named the entries in its own list's order; they take the solved
+				// actions' order here.
+				mainForm.VariablesClass.ActionGlobalUtilityStructureArray[actionIndex].ActionName = actionFinalStructureWithUtilities.ActionName;
 				mainForm.VariablesClass.ActionGlobalUtilityStructureArray[actionIndex].ActionGlobalUtility = $"{Math.Round(globalUtility, 3):0.000}";
 				mainForm.VariablesClass.ActionGlobalUtilityStructureArray[actionIndex].ActionGlobalUtilityNormal = $"{Math.Round(globalUtilityNormal, 3):0.000}";
 				int criteriaCount = mainForm.VariablesClass.CriterionName.Length;
