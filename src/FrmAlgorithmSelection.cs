@@ -842,6 +842,7 @@ namespace StochasticUta
             // CheckMaxUta
             // 
             this.CheckMaxUta.AutoSize = true;
+            this.CheckMaxUta.Checked = true;
             this.CheckMaxUta.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.CheckMaxUta.ForeColor = System.Drawing.Color.Black;
             this.CheckMaxUta.Location = new System.Drawing.Point(131, 33);
