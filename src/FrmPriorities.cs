@@ -197,9 +197,11 @@ namespace StochasticUta {
 
                 // ma is fixed at 20x20, so the file may hold at most 20 comparison rows and 20
                 // criteria.
+                // The file holds next minus this (worse minus better) in reference order; each row
+                // is used as better minus worse.
                 for (r = 0; r < tmax; r++) {
                     for (decvar = 0; decvar < cr; decvar++)
-                        ma[r, decvar] = Convert.ToDouble(sr.ReadLine());
+                        ma[r, decvar] = -Convert.ToDouble(sr.ReadLine());
                 }
             }
             finally {
@@ -829,7 +831,7 @@ namespace StochasticUta {
 
                 for (r = 0; r < tmax; r++) {
                     for (decvar = 0; decvar < cr; decvar++)
-                        ma[r, decvar] = Convert.ToDouble(sr.ReadLine());
+                        ma[r, decvar] = -Convert.ToDouble(sr.ReadLine());
                 }
             }
             finally {
@@ -1256,8 +1258,7 @@ namespace StochasticUta {
 
         /// <summary>
         /// The file holds 2*ncrit blocks: an index line, then that vertex's ncrit weights on one
-        /// line. Max-vertices come first, then min-vertices. There is no newline after the last
-        /// block.
+        /// line. Max-vertices come first, then min-vertices.
         /// </summary>
         private void SFdialF2_FileOk(object sender, System.ComponentModel.CancelEventArgs e) {
             string fileName;
@@ -1271,6 +1272,7 @@ namespace StochasticUta {
                     for (int j = 0; j < ncrit; j++) {
                         sw.Write(Convert.ToString(PMVertices[i].verticepm[j]) + "   ");
                     }
+                    sw.WriteLine();
                 }
             }
             finally {
@@ -1460,8 +1462,7 @@ namespace StochasticUta {
             LblValuer2.Text = Convert.ToString(Math.Round(rate2,3));
             tsinew = 0;
             double rv = 2 * glbstructs.ncriti;
-            // The loop starts at i=1, so criterion 0 never adds to the ASI sum.
-            for (int i = 1; i < glbstructs.ncriti; i++) {
+            for (int i = 0; i < glbstructs.ncriti; i++) {
                 double sum2 = 0; double sum1 = 0;
 
                 // For each criterion this is rv times the standard deviation of its value across
