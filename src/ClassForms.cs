@@ -42,9 +42,9 @@ namespace StochasticUta
         public static FrmClassificaionOnTheWeights ClassificationOnTheWeightsForm;
         public static FrmUtaGmsAnalysis UtaGmsAnalysisForm;
         public static FrmPriorities PrioritiesForm;
-        public static FrmSimulation SimulationForm;
-        public static FrmCompression CompressionForm;
-        public static FrmMulticriteriaEvaluationTable MulticriteriaEvaluationTableForm;
+        public static FrmPlainWindow SimulationForm;
+        public static FrmPlainWindow CompressionForm;
+        public static FrmPlainWindow MulticriteriaEvaluationTableForm;
 
         /// <summary>
         /// Creates every window as an MDI child of MainForm, with MainForm set where the window
@@ -79,9 +79,9 @@ namespace StochasticUta
             ClassificationOnTheWeightsForm = new FrmClassificaionOnTheWeights { MdiParent = MainForm };
             UtaGmsAnalysisForm = new FrmUtaGmsAnalysis { MdiParent = MainForm };
             PrioritiesForm = new FrmPriorities { MdiParent = MainForm };
-            SimulationForm = new FrmSimulation { MdiParent = MainForm };
-            CompressionForm = new FrmCompression { MdiParent = MainForm };
-            MulticriteriaEvaluationTableForm = new FrmMulticriteriaEvaluationTable { MdiParent = MainForm };
+            SimulationForm = new FrmPlainWindow { MdiParent = MainForm, Text = "Space Tomography" };
+            CompressionForm = new FrmPlainWindow { MdiParent = MainForm, Text = "Criteria Compression" };
+            MulticriteriaEvaluationTableForm = new FrmPlainWindow { MdiParent = MainForm, Text = "Multicriteria Evaluation Table" };
         }
     }
 }

@@ -40,6 +40,17 @@ namespace StochasticUta.Tests
         }
 
         /// <summary>
+        /// Picks path in an open or save dialog, as a user types it and presses its Open/Save
+        /// button.
+        /// </summary>
+        public static void Pick(FileDialog dialog, string path)
+        {
+            const BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Flags).GetValue(dialog)).Text = path;
+            ((Button)typeof(FileDialog).GetField("openSaveButton", Flags).GetValue(dialog)).PerformClick();
+        }
+
+        /// <summary>
         /// Runs a handler of a window by name, as its control would.
         /// </summary>
         public static void Raise(object owner, string handler, EventArgs e = null)

@@ -51,13 +51,7 @@ namespace StochasticUta.Tests
         /// </summary>
         static void SaveResults(FrmMain main, string path)
         {
-            const BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic;
-            App.Answer(() => main.MenuSaveResults.PerformClick(), form =>
-            {
-                FileDialog dialog = (FileDialog)App.Get<CommonDialog>(form, "owner");
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Flags).GetValue(dialog)).Text = path;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", Flags).GetValue(dialog)).PerformClick();
-            });
+            App.Answer(() => main.MenuSaveResults.PerformClick(), form => App.Pick((FileDialog)App.Get<CommonDialog>(form, "owner"), path));
         }
 
         [Fact]

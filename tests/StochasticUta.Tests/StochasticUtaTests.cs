@@ -108,16 +108,6 @@ namespace StochasticUta.Tests
             return list.Items.Cast<ListViewItem>().Select(item => item.Text + " " + item.SubItems[1].Text).ToArray();
         }
 
-        /// <summary>
-        /// Picks path in the open file dialog, as a user types it and presses its Open/Save button.
-        /// </summary>
-        static void Pick(FileDialog dialog, string path)
-        {
-            const BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic;
-            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Flags).GetValue(dialog)).Text = path;
-            ((Button)typeof(FileDialog).GetField("openSaveButton", Flags).GetValue(dialog)).PerformClick();
-        }
-
         [Theory]
         [InlineData(null)]
         [InlineData("CheckMaxUta")]
@@ -293,11 +283,11 @@ namespace StochasticUta.Tests
             ranking.ButtonNextParticipant.PerformClick();
             Rank("B", "A");
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ref");
-            App.Answer(() => ranking.ButtonSave.PerformClick(), form => Pick(ranking.SaveRankingDialog, path));
+            App.Answer(() => ranking.ButtonSave.PerformClick(), form => App.Pick(ranking.SaveRankingDialog, path));
             ranking.ButtonPrevious.PerformClick();
             ClassForms.AlgorithmSelectionForm.ButtonNext.PerformClick();
 
-            App.Answer(() => ranking.ButtonLoadRanking.PerformClick(), form => Pick(ranking.OpenRankingDialog, path));
+            App.Answer(() => ranking.ButtonLoadRanking.PerformClick(), form => App.Pick(ranking.OpenRankingDialog, path));
             Assert.Equal("1/2", ranking.LabelParticipants.Text);
             Assert.Equal(new[] { "001 A", "002 B", "003 C" }, Rows(ranking.ListReferenceActions));
             Assert.Equal(new[] { "u/o D" }, Rows(ranking.ListActions));
@@ -307,7 +297,7 @@ namespace StochasticUta.Tests
 
             File.WriteAllLines(path, new[] { "x, 3", "2", "001, A", "002, B" });
             string message = null;
-            App.Answer(() => message = App.Message(() => ranking.ButtonLoadRanking.PerformClick()), form => Pick(ranking.OpenRankingDialog, path));
+            App.Answer(() => message = App.Message(() => ranking.ButtonLoadRanking.PerformClick()), form => App.Pick(ranking.OpenRankingDialog, path));
             Assert.Equal("INVALID REFERENCE SET", message);
             File.Delete(path);
         }

@@ -56,12 +56,7 @@ namespace StochasticUta.Tests
             FrmRankingProcedureStochasticUta ranking = ClassForms.RankingProcedureStochasticUtaForm;
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ref");
             File.WriteAllLines(path, new[] { "tie, 1", "4", "001, A", "002, B", "003, D", "003, C" });
-            App.Answer(() => ranking.ButtonLoadRanking.PerformClick(), form =>
-            {
-                const BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic;
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Flags).GetValue(ranking.OpenRankingDialog)).Text = path;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", Flags).GetValue(ranking.OpenRankingDialog)).PerformClick();
-            });
+            App.Answer(() => ranking.ButtonLoadRanking.PerformClick(), form => App.Pick(ranking.OpenRankingDialog, path));
             File.Delete(path);
 
             Assert.Null(App.Message(() => ranking.ButtonNext.PerformClick()));

@@ -4,19 +4,20 @@ using System.Windows.Forms;
 namespace StochasticUta
 {
     /// <summary>
-    /// Multicriteria evaluation table window, hidden on a solver reset and when the algorithm
-    /// step goes back. No code for its content exists, so it is a titled, empty window.
+    /// The windows whose content no code exists for (space tomography and criteria compression,
+    /// toggled by FrmRobustnessAnalysis, and the multicriteria evaluation table): titled, empty
+    /// windows; ClassForms gives each its title.
     /// </summary>
-    public class FrmMulticriteriaEvaluationTable : System.Windows.Forms.Form
+    public class FrmPlainWindow : System.Windows.Forms.Form
     {
         private System.ComponentModel.IContainer components = null;
 
-        public FrmMulticriteriaEvaluationTable()
+        public FrmPlainWindow()
         {
             InitializeComponent();
         }
 
-        private void FrmMulticriteriaEvaluationTable_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+        private void FrmPlainWindow_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
             // Only the main window closing closes it; otherwise it is hidden and kept for reuse.
             if (e.CloseReason != System.Windows.Forms.CloseReason.MdiFormClosing)
@@ -40,7 +41,7 @@ namespace StochasticUta
         {
             this.SuspendLayout();
             // 
-            // FrmMulticriteriaEvaluationTable
+            // FrmPlainWindow
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -50,12 +51,11 @@ namespace StochasticUta
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "FrmMulticriteriaEvaluationTable";
+            this.Name = "FrmPlainWindow";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Multicriteria Evaluation Table";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmMulticriteriaEvaluationTable_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmPlainWindow_FormClosing);
             this.ResumeLayout(false);
         }
         #endregion
