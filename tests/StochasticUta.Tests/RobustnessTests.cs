@@ -88,6 +88,7 @@ namespace StochasticUta.Tests
             string[] lines = File.ReadAllLines(path);
             Assert.Equal(new[] { "0", "1", "2", "3" }, lines.Where((line, i) => i % 2 == 0));
             Assert.All(lines.Where((line, i) => i % 2 == 1), line => Assert.Equal(1, line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Sum(Convert.ToDouble), 6));
+            Directory.Delete(dialog.InitialDirectory, true);
         }
 
         [Theory]
