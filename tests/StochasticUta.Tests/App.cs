@@ -13,20 +13,20 @@ namespace StochasticUta.Tests
     /// </summary>
     static class App
     {
-        static FrmMain Main;
-
         /// <summary>
-        /// A new main window, shown; the previous one is closed. The process runs in / so that the
-        /// program's paths, built from its CodeBase the Windows way, land beside the exe
-        /// (MONO_IOMAP=all is set by the test command).
+        /// A new main window, shown. The process runs in / so that the program's paths, built
+        /// from its CodeBase the Windows way, land beside the exe (MONO_IOMAP=all is set by the
+        /// test command).
         /// </summary>
         public static FrmMain Start()
         {
             Environment.CurrentDirectory = "/";
-            Main = new FrmMain();
-            Main.Show();
+            // Mono's file dialogs open on the desktop folder, with a message box when it is missing.
+            System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+            FrmMain main = new FrmMain();
+            main.Show();
             Application.DoEvents();
-            return Main;
+            return main;
         }
 
         /// <summary>
