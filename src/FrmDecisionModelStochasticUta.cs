@@ -431,9 +431,8 @@ namespace StochasticUta
 
                     ButtonSolved.Text = "NEW SOLUTION HAS BEEN FOUND AT " + string.Format("{0:00}", DateTime.Now.Hour) + ":" + string.Format("{0:00}", DateTime.Now.Minute);
 
-                    // The wave file path is relative, so it is resolved against the process
-                    // working directory.
-                    System.Media.SoundPlayer soundPlayer = new System.Media.SoundPlayer("notify.wav");
+                    // notify.wav is shipped beside the exe, whatever the working directory.
+                    System.Media.SoundPlayer soundPlayer = new System.Media.SoundPlayer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "notify.wav"));
                     soundPlayer.Play();
                 }
             }

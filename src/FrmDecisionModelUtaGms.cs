@@ -418,8 +418,8 @@ namespace StochasticUta
                     // stay disabled, while the finally block still re-enables the inputs.
                     ChangeStateOfMenuItems(true);
                     ButtonSolved.Text = "NEW SOLUTION HAS BEEN FOUND AT " + string.Format("{0:00}", DateTime.Now.Hour) + ":" + string.Format("{0:00}", DateTime.Now.Minute);
-                    // notify.wav is resolved against the current working directory.
-                    SoundPlayer sound = new SoundPlayer("notify.wav");
+                    // notify.wav is shipped beside the exe, whatever the working directory.
+                    SoundPlayer sound = new SoundPlayer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "notify.wav"));
                     sound.Play();
 
                 }
