@@ -850,14 +850,19 @@ namespace StochasticUta
 
         /// <summary>
         /// After a drop into the unranked list, every row there gets "u/o" again, so no rank text
-        /// is left behind. The list is re-sorted by name, and the current participant's array is
-        /// rebuilt the same way as above.
+        /// is left behind, and the reference rows left are ranked anew by position, padded as
+        /// above. The list is re-sorted by name, and the current participant's array is rebuilt
+        /// the same way as above.
         /// </summary>
         private void ListActions_DragDrop(object sender, DragEventArgs e)
         {
             foreach (ListViewItem item in ListActions.Items)
             {
                 item.Text = "u/o";
+            }
+            foreach (ListViewItem item in ListReferenceActions.Items)
+            {
+                item.Text = string.Format("{0:000}", item.Index + 1);
             }
             ListActions.Sort();
             int i = 0;

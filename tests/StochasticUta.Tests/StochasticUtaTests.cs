@@ -179,12 +179,12 @@ namespace StochasticUta.Tests
             FrmRankingProcedureStochasticUta ranking = ClassForms.RankingProcedureStochasticUtaForm;
             Rank("A", "B", "C");
             ranking.ListReferenceActions.DropItems(ranking.ListReferenceActions, new[] { Row(ranking.ListReferenceActions, "C") }, 0);
-            ranking.ListActions.DropItems(ranking.ListReferenceActions, new[] { Row(ranking.ListReferenceActions, "B") }, 0);
+            ranking.ListActions.DropItems(ranking.ListReferenceActions, new[] { Row(ranking.ListReferenceActions, "A") }, 0);
 
-            Assert.Equal(new[] { "001 C", "002 A" }, Rows(ranking.ListReferenceActions));
-            Assert.Equal(new[] { "u/o B", "u/o D" }, Rows(ranking.ListActions));
+            Assert.Equal(new[] { "001 C", "002 B" }, Rows(ranking.ListReferenceActions));
+            Assert.Equal(new[] { "u/o A", "u/o D" }, Rows(ranking.ListActions));
             var stored = (ClassSolverVariables.ActionFinalStructure[])ranking.ReferenceActionStructureArrayArray.GetValue(0);
-            Assert.Equal(new[] { "001 C", "002 A", "null B", "null D" }, stored.Select(action => action.ActionRank + " " + action.ActionName));
+            Assert.Equal(new[] { "001 C", "002 B", "null A", "null D" }, stored.Select(action => action.ActionRank + " " + action.ActionName));
 
             Row(ranking.ListReferenceActions, "C").Selected = true;
             App.Raise(ranking, "ListReferenceActions_DoubleClick");
@@ -194,7 +194,7 @@ namespace StochasticUta.Tests
             Assert.Equal("dsc [0.8;0.2;0]", shown.FinalSegmentProbabilityWithSegments[0]);
             graph.Close();
 
-            ranking.ListActions.DropItems(ranking.ListReferenceActions, new[] { Row(ranking.ListReferenceActions, "A") }, 0);
+            ranking.ListActions.DropItems(ranking.ListReferenceActions, new[] { Row(ranking.ListReferenceActions, "B") }, 0);
             Assert.Equal("YOU MUST RANK AT LEAST TWO ACTIONS", App.Message(() => ranking.ButtonNext.PerformClick()));
             Assert.False(ClassForms.DecisionModelStochasticUtaForm.Visible);
 
@@ -221,6 +221,8 @@ namespace StochasticUta.Tests
             model.ButtonSolve.PerformClick();
 
             Assert.True(model.ButtonSolved.Visible);
+            // The sound a solve plays; a missing file ends the program (on another thread).
+            Assert.True(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "notify.wav")));
             Assert.Equal(5, ClassForms.AlgorithmSelectionForm.NumNearThreshold.Value);
             // c1's utilities follow its function 0, 0.5, 1, scaled to the weight the LP gives c1.
             Assert.Equal(new[] { "0", "0.500", "1.000" }, utilities.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Take(3).Select(value => value.Text));
