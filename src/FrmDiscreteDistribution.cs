@@ -67,8 +67,8 @@ namespace StochasticUta
 
 		private void FrmDiscreteDistribution_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
-			// ButtonNext has DialogResult.OK, so Accept closes the form; cancelling here keeps it
-			// open while the total is wrong.
+			// Accept sets the flag, then the dialog's result, which closes the form; cancelling
+			// here keeps it open while the total is wrong.
 			if (AcceptPressed)
 			{
 				if(!CheckTotal())
@@ -92,9 +92,9 @@ namespace StochasticUta
 
 		private void ButtonNext_Click(object sender, System.EventArgs e)
 		{
-			// Only sets the flag; the form closes through DialogResult and FormClosing does the
-			// check.
+			// Sets the flag before the result closes the form, so FormClosing does the check.
 			AcceptPressed = true;
+			DialogResult = DialogResult.OK;
 		}
 
 		#endregion
@@ -250,7 +250,6 @@ namespace StochasticUta
 			// 
 			ButtonNext.BackColor = System.Drawing.Color.Transparent;
 			ButtonNext.Cursor = System.Windows.Forms.Cursors.Hand;
-			ButtonNext.DialogResult = System.Windows.Forms.DialogResult.OK;
 			ButtonNext.Dock = System.Windows.Forms.DockStyle.Right;
 			ButtonNext.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
 			ButtonNext.ForeColor = System.Drawing.Color.Black;

@@ -56,6 +56,8 @@ namespace StochasticUta.Tests
         {
             FrmListOfActions actions = ToActions("A1", "A2", "A3");
             actions.NumParticipants.Value = 2;
+            string refused = null;
+            bool keptOpen = false;
 
             // A cancelled dialog leaves the value as it was.
             Choose(actions, 0, 2, "Continuous Normal", dialog => ((FrmContinuousNormal)dialog).ButtonClose.PerformClick());
@@ -69,7 +71,16 @@ namespace StochasticUta.Tests
                     Choose(actions, action, 1, "Discrete Binomial", dialog => { ((FrmDiscreteBinomial)dialog).TrackValue.Value = 100 * (action + participant); Accept(dialog); });
                     actions.ButtonAcceptValue.PerformClick();
                     if (action == 0)
-                        Choose(actions, action, 2, "Discrete Distribution", dialog => { ((FrmDiscreteDistribution)dialog).ListDistributionVaues.Items[2].SubItems[1].Text = "1"; ((FrmDiscreteDistribution)dialog).ButtonNext.PerformClick(); });
+                        Choose(actions, action, 2, "Discrete Distribution", dialog =>
+                        {
+                            var discrete = (FrmDiscreteDistribution)dialog;
+                            // A total other than 1 is refused and the dialog stays open.
+                            discrete.ListDistributionVaues.Items[2].SubItems[1].Text = "0.9";
+                            refused = App.Message(() => discrete.ButtonNext.PerformClick());
+                            keptOpen = discrete.Visible;
+                            discrete.ListDistributionVaues.Items[2].SubItems[1].Text = "1";
+                            discrete.ButtonNext.PerformClick();
+                        });
                     else
                         Choose(actions, action, 2, "Continuous Beta", dialog => { ((FrmContinuousBeta)dialog).TrackAlpha.Value = action; ((FrmContinuousBeta)dialog).TrackBeta.Value = participant; Accept(dialog); });
                     actions.ButtonAcceptValue.PerformClick();
@@ -87,6 +98,8 @@ namespace StochasticUta.Tests
 
             actions.ButtonNext.PerformClick();
 
+            Assert.Equal("THE SUM OF ALL PROBABLITY VALUES MUST BE 1", refused);
+            Assert.True(keptOpen);
             Assert.True(ClassForms.AlgorithmSelectionForm.Visible);
             Assert.True(ClassForms.AlgorithmSelectionForm.MainForm.MenuSave.Enabled);
             var first = (ClassSolverVariables.ActionFinalStructure[])actions.ActionFinalStructureArrayArray.GetValue(0);
