@@ -124,7 +124,7 @@ namespace StochasticUta
             for (int i = 0; i < cols; i++)
                 newOBJECTIVE_FUNCTION[i] = -this.MARGINAL_NET_INCOMES[i];
             // Example: optimum 10 and threshold 0.05 give 0.5.
-            double OBJECTIVE_value_NEW = (ClassVariables.OBJECTIVE_value * nearOptimalSolutionThresholdTmp);
+            double OBJECTIVE_value_NEW = (OBJECTIVE_value * nearOptimalSolutionThresholdTmp);
             add_column();
             add_row(newOBJECTIVE_FUNCTION, Math.Abs(OBJECTIVE_value_NEW));
         }
@@ -1644,12 +1644,12 @@ namespace StochasticUta
             set_Total_iterations(0);
             set_Total_Solutions(0);            
             this.reset(false);
-            this.initialize_post_solve(0.0);
+            this.initialize_post_solve(NearOptimalSolutionsThreshold);
            
 
             double[] empty = new double[0];
             VARIABLES_VALUES = make_variables_VALUES(cols);
-            CONSESSION_MAN = (ClassVariables.OBJECTIVE_value * NearOptimalSolutionsThreshold);
+            CONSESSION_MAN = (OBJECTIVE_value * NearOptimalSolutionsThreshold);
             GAMMA_ARRAY = new ArrayList();
             W_ARRAY = new ArrayList();
             W_ARRAY_TOT = new ArrayList();

@@ -371,5 +371,18 @@ namespace StochasticUta.Tests
             Assert.Equal(-0.5, solver.get_objective(), 6);
             Assert.Equal(new[] { 0 }, solver.BASIS);
         }
+
+        [Fact]
+        public void ManasNedomaVisitsTheVerticesWithinTheNearOptimalThreshold()
+        {
+            // max 3x + 2y; x + y <= 1, x <= 0.6: optimum 2.6; within 25% of it lies x = 0, y = 1.
+            ClassSimplexSolver solver = Lp(new double[] { 3, 2, 0, 0 }, new[] { new double[] { 1, 1, 1, 0 }, new double[] { 1, 0, 0, 1 } }, new double[] { 1, 0.6 }, new[] { 2, 3 });
+            solver.Save_Optimal_lp();
+
+            Assert.True(solver.solve_manas_nedoma(0, 0, 25));
+
+            var y = Enumerable.Range(0, solver.MANAS_NEDOMA_VALUES.Count).Select(h => ((double[])solver.MANAS_NEDOMA_VALUES[h])[Array.IndexOf((int[])solver.MANAS_NEDOMA_SORT[h], 1)]);
+            Assert.Contains(1, y.Select(value => Math.Round(value, 6)));
+        }
     }
 }
