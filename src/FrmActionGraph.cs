@@ -341,7 +341,7 @@ namespace StochasticUta
                     for (int i = 0; i <= s; i++)
                     {
                         dblDistributionArray[i] =
-                        Math.Round(1 / (Math.Sqrt(miu) * Math.Sqrt(2 * Math.PI)) * Math.Pow(Math.E, -Math.Pow(i - teta, 2)) / 2 * miu, 3);
+                        Math.Round(1 / (Math.Sqrt(miu) * Math.Sqrt(2 * Math.PI)) * Math.Pow(Math.E, -Math.Pow(i - teta, 2) / (2 * miu)), 3);
                     }
                     strSegments = MainForm.VariablesClass.CriterionSegmentStructureArray[CriterionId].CriterionSegmentName;
                 }
@@ -413,14 +413,13 @@ namespace StochasticUta
                     dblDistributionArray = new double[s + 1];
                     for (int i = 0; i <= s; i++)
                     {
-                        // The three checks are not exclusive and run in order, so for any i up to
-                        // b the last assignment wins; the first two only take effect for indexes
-                        // above b.
-                        if (i < c)
+                        // The three checks are exclusive, so indexes from a up to c get the rising
+                        // side, c gets the peak, and indexes above c up to b get the falling side.
+                        if (i >= a && i < c)
                             dblDistributionArray[i] = Math.Round(2 * (i - a) / ((b - a) * (c - a)), 3);
-                        if (i == c)
+                        else if (i == c)
                             dblDistributionArray[i] = Math.Round(2 / (b - a), 3);
-                        if (i <= b)
+                        else if (i > c && i <= b)
                             dblDistributionArray[i] = Math.Round(2 * (b - i) / ((b - a) * (b - c)), 3);
                     }
                     strSegments =
@@ -442,7 +441,7 @@ namespace StochasticUta
                         double X_i;
                         X_i = System.Convert.ToDouble(i + 1) / System.Convert.ToDouble(s + 1);
                         dblDistributionArray[i] =
-                        Math.Round((Math.Pow(Math.E, (Math.Pow(-Math.Abs(i - alpha) / beta, 2 / k))) / (2 * (beta * Math.Pow(2, k / 2 + 1))) * Gamma(k / 2 + 1)), 3);
+                        Math.Round((Math.Pow(Math.E, -(Math.Pow(Math.Abs(i - alpha) / beta, 2 / k))) / (2 * (beta * Math.Pow(2, k / 2 + 1))) * Gamma(k / 2 + 1)), 3);
                     }
                     strSegments = MainForm.VariablesClass.CriterionSegmentStructureArray[CriterionId].CriterionSegmentName;
                 }
