@@ -149,8 +149,8 @@ namespace StochasticUta
 
         private void ButtonNext_Click(object sender, EventArgs e)
         {
-            // Any exception raised while the next step is prepared is swallowed. The form then
-            // stays in whatever state the failing line left it.
+            // Any exception raised while the next step is prepared is shown in a message box. The
+            // form then stays in whatever state the failing line left it.
             try
             {
                 // Only one radio button in GroupBox4 can be checked, so at most one branch runs.
@@ -252,7 +252,7 @@ namespace StochasticUta
                         ClassForms.ProblemSolvingSmaaForm.ListActions2.Items.Add((ListViewItem)ClassForms.ListOfActionsForm.ListActions.Items[i].Clone());
                     }
                     // Item 0 is selected. This needs at least one action in the list, or the index
-                    // throws and the catch below swallows it.
+                    // throws and the catch below shows it in a message box.
                     ClassForms.ProblemSolvingSmaaForm.ListActions2.Items[0].Selected = true;
                     ClassForms.ProblemSolvingSmaaForm.GlobalPreferenceThreshold = Convert.ToDouble(NumGlobalThreshold.Value);
                     ClassForms.ProblemSolvingSmaaForm.CriteriaPreferenceThreshold = Convert.ToDouble(NumCriteriaThreshold.Value);
@@ -400,9 +400,9 @@ namespace StochasticUta
                 // chosen method, also when no branch matched.
                 MainForm.SolveSmaa = RadioSmaa.Checked;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(this, ex.Message, "TALOS", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
