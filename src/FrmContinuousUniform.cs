@@ -44,13 +44,15 @@ namespace StochasticUta
                 if (this.TrackAlpha.Value == this.TrackAlpha.Maximum)
                 {
                     this.TrackAlpha.Value -= 1;
+                    if (this.TrackAlpha.Value >= this.TrackBeta.Value)
+                        this.TrackBeta.Value = this.TrackAlpha.Value + 1;
                 }
                 else
                 {
-                    // Pushes beta up one so it stays above alpha. Setting Value in code raises no
+                    // Pushes beta to one above alpha so it stays above alpha. Setting Value in code raises no
                     // Scroll event, so this handler does not loop.
                     if (this.TrackAlpha.Value >= this.TrackBeta.Value)
-                        this.TrackBeta.Value += 1;
+                        this.TrackBeta.Value = this.TrackAlpha.Value + 1;
                 }
             }
 
