@@ -352,7 +352,7 @@ namespace StochasticUta
                         Parameter = new double[i0 + 1];
                         for (i1 = 0; i1 <= i0; i1++)
                         {
-                            Parameter[i1] = Math.Round((1 / (Math.Sqrt(FunctionA) * Math.Sqrt(2 * Math.PI)) * Math.Pow(Math.E, -Math.Pow((i1 - FunctionB), 2)) / 2 * FunctionA), 3);
+                            Parameter[i1] = Math.Round((1 / (Math.Sqrt(FunctionA) * Math.Sqrt(2 * Math.PI)) * Math.Pow(Math.E, -Math.Pow((i1 - FunctionB), 2) / (2 * FunctionA))), 3);
                         }
                         Criteria = MainForm.VariablesClass.CriterionSegmentStructureArray[CriterionId].CriterionSegmentNameSpecial;
                     }
@@ -407,11 +407,11 @@ namespace StochasticUta
                         Parameter = new double[i0 + 1];
                         for (i1 = 0; i1 <= i0; i1++)
                         {
-                            // All three tests run in order, and a later test that holds overwrites
-                            // what an earlier one wrote for the same segment.
-                            if (i1 < FunctionM) Parameter[i1] = Math.Round((2 * (i1 - FunctionA)) / ((FunctionB - FunctionA) * (FunctionM - FunctionA)), 3);
-                            if (i1 == FunctionM) Parameter[i1] = Math.Round(2 / (FunctionB - FunctionA), 3);
-                            if (i1 <= FunctionB) Parameter[i1] = Math.Round((2 * (FunctionB - i1)) / ((FunctionB - FunctionA) * (FunctionB - FunctionM)), 3);
+                            // The tests are exclusive, so only segments from a to b are written,
+                            // each by one test.
+                            if (i1 >= FunctionA && i1 < FunctionM) Parameter[i1] = Math.Round((2 * (i1 - FunctionA)) / ((FunctionB - FunctionA) * (FunctionM - FunctionA)), 3);
+                            else if (i1 == FunctionM) Parameter[i1] = Math.Round(2 / (FunctionB - FunctionA), 3);
+                            else if (i1 > FunctionM && i1 <= FunctionB) Parameter[i1] = Math.Round((2 * (FunctionB - i1)) / ((FunctionB - FunctionA) * (FunctionB - FunctionM)), 3);
                         }
                         Criteria = MainForm.VariablesClass.CriterionSegmentStructureArray[CriterionId].CriterionSegmentNameSpecial;
                     }
@@ -425,7 +425,7 @@ namespace StochasticUta
                         for (i1 = 0; i1 <= i0; i1++)
                         {
                             FunctionB4 = Convert.ToDouble(i1 + 1) / Convert.ToDouble(i0 + 1);
-                            Parameter[i1] = Math.Round((Math.Pow(Math.E, Math.Pow(-Math.Abs(i1 - FunctionA) / FunctionB, 2 / FunctionM))) / 2 / (FunctionB * Math.Pow(2, (FunctionM / 2 + 1))) * Gamma(FunctionM / 2 + 1), 3);
+                            Parameter[i1] = Math.Round((Math.Pow(Math.E, -Math.Pow(Math.Abs(i1 - FunctionA) / FunctionB, 2 / FunctionM))) / 2 / (FunctionB * Math.Pow(2, (FunctionM / 2 + 1))) * Gamma(FunctionM / 2 + 1), 3);
                         }
                         Criteria = MainForm.VariablesClass.CriterionSegmentStructureArray[CriterionId].CriterionSegmentNameSpecial;
 
@@ -623,7 +623,7 @@ namespace StochasticUta
                         Parameter = new double[i0 + 1];
                         for (i1 = 0; i1 <= i0; i1++)
                         {
-                            Parameter[i1] = Math.Round((1 / (Math.Sqrt(FunctionA) * Math.Sqrt(2 * Math.PI)) * Math.Pow(Math.E, -Math.Pow((i1 - FunctionB), 2)) / 2 * FunctionA), 3);
+                            Parameter[i1] = Math.Round((1 / (Math.Sqrt(FunctionA) * Math.Sqrt(2 * Math.PI)) * Math.Pow(Math.E, -Math.Pow((i1 - FunctionB), 2) / (2 * FunctionA))), 3);
                         }
                         Criteria = MainForm.VariablesClass.CriterionSegmentStructureArray[CriterionId].CriterionSegmentNameSpecial;
                     }
@@ -675,9 +675,9 @@ namespace StochasticUta
                         Parameter = new double[i0 + 1];
                         for (i1 = 0; i1 <= i0; i1++)
                         {
-                            if (i1 < FunctionM) Parameter[i1] = Math.Round((2 * (i1 - FunctionA)) / ((FunctionB - FunctionA) * (FunctionM - FunctionA)), 3);
-                            if (i1 == FunctionM) Parameter[i1] = Math.Round(2 / (FunctionB - FunctionA), 3);
-                            if (i1 <= FunctionB) Parameter[i1] = Math.Round((2 * (FunctionB - i1)) / ((FunctionB - FunctionA) * (FunctionB - FunctionM)), 3);
+                            if (i1 >= FunctionA && i1 < FunctionM) Parameter[i1] = Math.Round((2 * (i1 - FunctionA)) / ((FunctionB - FunctionA) * (FunctionM - FunctionA)), 3);
+                            else if (i1 == FunctionM) Parameter[i1] = Math.Round(2 / (FunctionB - FunctionA), 3);
+                            else if (i1 > FunctionM && i1 <= FunctionB) Parameter[i1] = Math.Round((2 * (FunctionB - i1)) / ((FunctionB - FunctionA) * (FunctionB - FunctionM)), 3);
                         }
                         Criteria = MainForm.VariablesClass.CriterionSegmentStructureArray[CriterionId].CriterionSegmentNameSpecial;
                     }
