@@ -126,6 +126,7 @@ namespace StochasticUta
                     double[] FinalSegProb = new double[NumberOfSegments];
 
                     string CriterionSegmentNameTypeSpecial = "";
+                    string CriterionSegmentNameTypeMatched = "";
                     Array.Resize(ref ActionFinalStructureArrayWithSegments[ActionFinalStructureArrayWithSegments.Length - 1].FinalSegmentProbabilityWithSegments,
                         ActionFinalStructureArrayWithSegments[ActionFinalStructureArrayWithSegments.Length - 1].FinalSegmentProbabilityWithSegments.Length + 1);
 
@@ -157,6 +158,7 @@ namespace StochasticUta
 
                             if (b.ActionName == a.ActionName)
                             {
+                                CriterionSegmentNameTypeMatched = CriterionSegmentNameTypeSpecial;
                                 if (MainForm.VariablesClass.CriterionType[i1] == "Discrete")
                                 {
                                     if (CriterionSegmentNameTypeSpecial == "dsc")
@@ -385,7 +387,7 @@ namespace StochasticUta
                                             FinalSegProb[i] += Math.Round(
                                                 (
                                                 (1 / (Math.Sqrt(mu) * Math.Sqrt(2 * Math.PI)) *
-                                                Math.Pow(Math.E, -Math.Pow((i - sigma), 2)) / 2 * (mu)
+                                                Math.Pow(Math.E, -Math.Pow((i - sigma), 2) / (2 * mu))
                                                 )) / MainForm.NumberOfParticipants, 3);
                                         }
 
@@ -448,12 +450,12 @@ namespace StochasticUta
                                         double c = double.Parse(MyString2.Split(';')[2]);
                                         for (int i = 0; i <= n; i++)
                                         {
-                                            // The three tests are not exclusive, so a segment can
-                                            // receive several terms. A zero width (b2 = a2, c = a2
+                                            // The three tests are exclusive, so a segment receives
+                                            // at most one term. A zero width (b2 = a2, c = a2
                                             // or b2 = c) divides by zero.
-                                            if (i < c) FinalSegProb[i] += Math.Round((2 * (i - a2) / ((b2 - a2) * (c - a2)) / MainForm.NumberOfParticipants), 3);
+                                            if (i >= a2 && i < c) FinalSegProb[i] += Math.Round((2 * (i - a2) / ((b2 - a2) * (c - a2)) / MainForm.NumberOfParticipants), 3);
                                             if (i == c) FinalSegProb[i] += Math.Round(2 / (b2 - a2) / MainForm.NumberOfParticipants, 3);
-                                            if (i <= b2) FinalSegProb[i] += Math.Round((2 * (b2 - i) / ((b2 - a2) * (b2 - c))) / MainForm.NumberOfParticipants, 3);
+                                            if (i > c && i <= b2) FinalSegProb[i] += Math.Round((2 * (b2 - i) / ((b2 - a2) * (b2 - c))) / MainForm.NumberOfParticipants, 3);
                                         }
                                         CriterionSegmentNameSpecial = MainForm.VariablesClass.CriterionSegmentStructureArray[i1].CriterionSegmentNameSpecial;
                                     }
@@ -468,7 +470,7 @@ namespace StochasticUta
                                             double x = (Convert.ToDouble(i + 1) / Convert.ToDouble(n + 1));
                                             FinalSegProb[i] += Math.Round(
                                                 Math.Pow(Math.E,
-                                                Math.Pow(-(Math.Abs((i) - (a2))) / (b2), (2 / c))) / 2 / (((b2) * (Math.Pow(2, (c / 2 + 1))))) * Gamma((c / 2 + 1)) /
+                                                -Math.Pow(Math.Abs((i) - (a2)) / (b2), (2 / c))) / 2 / (((b2) * (Math.Pow(2, (c / 2 + 1))))) * Gamma((c / 2 + 1)) /
                                                 MainForm.NumberOfParticipants, 3);
                                         }
                                         CriterionSegmentNameSpecial = MainForm.VariablesClass.CriterionSegmentStructureArray[i1].CriterionSegmentNameSpecial;
@@ -504,9 +506,9 @@ namespace StochasticUta
                             FinalSegProbWithSegments = FinalSegProbWithSegments + "{" + CriterionSegmentNameSpecial[k] + "}" + FinalSegProb[k];
                             if (k != NumberOfSegments2 - 1) FinalSegProbWithSegments = FinalSegProbWithSegments + ";";
                         }
-                        // The type prefix is the one from the last participant processed, not
-                        // necessarily from the matching alternative.
-                        FinalSegProbWithSegments = CriterionSegmentNameTypeSpecial + " [" + FinalSegProbWithSegments + "]";
+                        // The type prefix is the one from the last participant's matching
+                        // alternative.
+                        FinalSegProbWithSegments = CriterionSegmentNameTypeMatched + " [" + FinalSegProbWithSegments + "]";
                     }
                     else if (MainForm.VariablesClass.CriterionMonotonicity[i1] == "Decreasing")
                     {

@@ -322,7 +322,7 @@ namespace StochasticUta.Tests
             var actions = App.Get<ClassSolverVariables.ActionFinalStructure[]>(ClassForms.DecisionModelStochasticUtaForm, "ActionFinalStructureArrayWithSegments");
             string[][] segments = actions.Select(action => action.FinalSegmentProbabilityWithSegments.Select(value => value.Substring(4)).ToArray()).ToArray();
             Assert.Equal(new[] { "[{sg1}0.2;{sg2}0.3;{sg3}0.5]", "[{0}0.1;{5}0.2;{10}0.7]" }, segments[0]);
-            Assert.Equal(new[] { "[{sg1}0.25;{sg2}0.5;{sg3}0.25]", "[{0}0.212;{5}0.577;{10}0.212]" }, segments[1]);
+            Assert.Equal(new[] { "[{sg1}0.25;{sg2}0.5;{sg3}0.25]", "[{0}0.274;{5}0.452;{10}0.274]" }, segments[1]);
             Assert.Equal(new[] { "[{sg1}0.333;{sg2}0.333;{sg3}0.333]", "[{0}0.665;{5}0.244;{10}0.09]" }, segments[2]);
             Assert.Equal(new[] { "[{sg1}0.571;{sg2}0.286;{sg3}0.143]", "[{0}0.167;{5}0.333;{10}0.5]" }, segments[3]);
             Assert.Equal(new[] { "[{sg1}0.5;{sg2}0.5;{sg3}0]", "[{0}0;{5}0.5;{10}0.5]" }, segments[4]);
