@@ -170,7 +170,7 @@ namespace StochasticUta
 			{
 				for (int j = 0; j < this.uUtilitiesNormal.Length; j++)
 				{
-					if (this.uUtilitiesNormal[j].StartsWith("u" + (i + 1)))
+					if (this.uUtilitiesNormal[j].StartsWith("u" + (i + 1) + "("))
 					{
 						double value = Convert.ToDouble(this.uUtilitiesNormal[j].Split(new char[1] { '=' })[1]);
 						this.CriterionWeight[i] = Math.Round(value * 100.0, 2);
