@@ -174,7 +174,7 @@ namespace StochasticUta
                 UtilityFunctionSegmentStructureArray[i2].CriterionSegmentName = new string[0];
                 UtilityFunctionSegmentStructureArray[i2].UtilityValue = new double[0];
                 for (int j2 = 0; j2 < uUtilities.Length; j2++)
-                    if (uUtilities[j2].StartsWith(string.Format("u{0}", i2 + 1)))
+                    if (uUtilities[j2].StartsWith(string.Format("u{0}(", i2 + 1)))
                     {
                         Array.Resize(ref UtilityFunctionSegmentStructureArray[i2].CriterionSegmentName, UtilityFunctionSegmentStructureArray[i2].CriterionSegmentName.Length + 1);
                         // The segment name is the text inside the parentheses left of '='. The
