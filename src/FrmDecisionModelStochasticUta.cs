@@ -175,6 +175,9 @@ namespace StochasticUta
         /// </summary>
         public void SolveProblem()
         {
+            if (SolvingProblem == true)
+                return;
+
             try
             {
                 // Guards against starting a second solve. The many DoEvents calls below let the
