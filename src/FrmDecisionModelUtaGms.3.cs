@@ -337,7 +337,7 @@ namespace StochasticUta
                                         double mu = double.Parse(FinalSegmentProbability.Split(';')[0]);
                                         double sigma = double.Parse(FinalSegmentProbability.Split(';')[1]);
                                         for (int x = 0; x <= n; x++)
-                                            Value[x] += Math.Round((1 / (Math.Sqrt(mu) * Math.Sqrt(2 * Math.PI)) * Math.Pow(Math.E, -Math.Pow((x - sigma), 2)) / 2 * mu) / ParentForm.NumberOfParticipants, 3);
+                                            Value[x] += Math.Round((1 / (Math.Sqrt(mu) * Math.Sqrt(2 * Math.PI)) * Math.Pow(Math.E, -Math.Pow((x - sigma), 2) / (2 * mu))) / ParentForm.NumberOfParticipants, 3);
                                         GroupingName = ParentForm.VariablesClass.CriterionSegmentStructureArray[CriterionIndex].CriterionSegmentNameSpecial;
                                     }
                                     else if (filler == "gam")
@@ -386,14 +386,14 @@ namespace StochasticUta
                                         for (int x = 0; x <= n; x++)
                                         {
                                             // x is compared against c in index units, so a, b and
-                                            // c must be given as segment indexes. The x < c and x
-                                            // <= b tests are independent, so a segment below c
-                                            // also gets the descending term added.
-                                            if (x < c)
+                                            // c must be given as segment indexes. Segments in
+                                            // [a, c) get the rising term and (c, b] the
+                                            // descending term.
+                                            if (x >= a && x < c)
                                                 Value[x] += Math.Round(2 * (x - a) / ((b - a) * (c - a)) / ParentForm.NumberOfParticipants, 3);
                                             if (x == c)
                                                 Value[x] += Math.Round(2 / (b - a) / ParentForm.NumberOfParticipants, 3);
-                                            if (x <= b)
+                                            if (x > c && x <= b)
                                                 Value[x] += Math.Round((2 * (b - x)) / ((b - a) * (b - c)) / ParentForm.NumberOfParticipants, 3);
                                         }
                                         GroupingName = ParentForm.VariablesClass.CriterionSegmentStructureArray[CriterionIndex].CriterionSegmentNameSpecial;
@@ -409,7 +409,7 @@ namespace StochasticUta
                                         {
                                             // p is computed but not used in this branch.
                                             double p = Convert.ToDouble(x + 1) / Convert.ToDouble(n + 1);
-                                            Value[x] += Math.Round((Math.Pow(2.7182818284590451, Math.Pow(-Math.Abs(x - x0) / theta, 2 / b)) / 2 / (theta * Math.Pow(2, b / 2 + 1)) * Gamma(b / 2 + 1)) / ParentForm.NumberOfParticipants, 3);
+                                            Value[x] += Math.Round((Math.Pow(2.7182818284590451, -Math.Pow(Math.Abs(x - x0) / theta, 2 / b)) / 2 / (theta * Math.Pow(2, b / 2 + 1)) * Gamma(b / 2 + 1)) / ParentForm.NumberOfParticipants, 3);
                                         }
                                         GroupingName = ParentForm.VariablesClass.CriterionSegmentStructureArray[CriterionIndex].CriterionSegmentNameSpecial;
                                     }
