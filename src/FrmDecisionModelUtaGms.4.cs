@@ -159,9 +159,7 @@ namespace StochasticUta
 		/// <summary>
 		/// A criterion's weight is its last cumulative normal utility, which is its maximum. That
 		/// value is scaled to a percentage and renormalised so the weights sum to about 100.
-		/// StartsWith("u1") also matches "u10", so with ten or more criteria the later entries
-		/// overwrite the earlier ones. If every weight is zero, num2 is 0 and the division gives
-		/// NaN.
+		/// If every weight is zero, num2 is 0 and the division gives NaN.
 		/// </summary>
 		private void FixWeightsOfTheCriteria()
 		{
@@ -170,7 +168,7 @@ namespace StochasticUta
 			{
 				for (int j = 0; j < uUtilitiesNormal.Length; j++)
 				{
-					if (uUtilitiesNormal[j].StartsWith("u" + (i + 1)))
+					if (uUtilitiesNormal[j].StartsWith("u" + (i + 1) + "("))
 					{
 						double num = Convert.ToDouble(uUtilitiesNormal[j].Split(new char[]
 						{
