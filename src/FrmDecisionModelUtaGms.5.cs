@@ -200,7 +200,7 @@ namespace StochasticUta {
                 UtilityFunctionSegmentStructureArray[d1].UtilityValue = new double[0];
 
                 for (var d2 = 0; d2 < uUtilities.Length; d2++)
-                    if (uUtilities[d2].StartsWith($"u{d1 + 1}")) {
+                    if (uUtilities[d2].StartsWith($"u{d1 + 1}(")) {
                         Array.Resize(ref UtilityFunctionSegmentStructureArray[d1].CriterionSegmentName, UtilityFunctionSegmentStructureArray[d1].CriterionSegmentName.Length + 1);
                         // Expects the form u<n>(segment)=value. The text between the parentheses
                         // becomes the segment name and the text after "=" becomes the utility,
