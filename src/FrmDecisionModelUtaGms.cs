@@ -325,14 +325,13 @@ namespace StochasticUta
 
                                 double[] value1 = ClassForms.DataComparisonForm.ChartMarginal.Series[0].Points[j].YValues;
                                 // Dividing by the criterion weight gives the unweighted marginal
-                                // value. For example, 0.12 / 0.4 = 0.3. A zero weight produces
-                                // Infinity or NaN, which is then written to the file.
-                                double act1 = value1[0] / CriterionWeight[j];
+                                // value. For example, 0.12 / 0.4 = 0.3. A zero weight gives 0.
+                                double act1 = CriterionWeight[j] != 0 ? value1[0] / CriterionWeight[j] : 0;
 
                                 //problbeshs bouleusis na apodeiksoume thn diafora me to epomeno
                                 ClassForms.DataComparisonForm.CheckAct1Marg.SelectedIndex = i + 1;
                                 double[] value2 = ClassForms.DataComparisonForm.ChartMarginal.Series[0].Points[j].YValues;
-                                double act2 = value2[0] / CriterionWeight[j];
+                                double act2 = CriterionWeight[j] != 0 ? value2[0] / CriterionWeight[j] : 0;
                                 // Each stored number is the next action's value minus this
                                 // action's value on the same criterion.
                                 double apodeshdiaforathswdianthsdomhs = act2 - act1;
