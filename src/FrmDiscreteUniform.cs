@@ -72,10 +72,12 @@ namespace StochasticUta
 			else if( TrackAlpha.Value == TrackAlpha.Maximum )
 			{
 				TrackAlpha.Value -= 1;
+				if( TrackAlpha.Value >= TrackBeta.Value )
+					TrackBeta.Value = TrackAlpha.Value + 1;
 			}
 			else if( TrackAlpha.Value >= TrackBeta.Value )
 			{
-				TrackBeta.Value += 1;
+				TrackBeta.Value = TrackAlpha.Value + 1;
 			}
 
 			// Both labels are refreshed because the branches above may change either bar.
