@@ -540,9 +540,14 @@ namespace StochasticUta
                     for (iterator = 0; iterator < MainForm.NumberOfParticipants; iterator++  )
                     {
 
-                        // A participant with no stored ranking has a null slot, and .Length throws
-                        // on it. The exception is not caught here.
+                        // A participant with no stored ranking has a null slot, and is written
+                        // with a ranked count of 0.
                         MainForm.VariablesClass.ReferenceActionStructureArray = (ActionFinalStructure[])this.ReferenceActionStructureArrayArray.GetValue(iterator);
+                        if (MainForm.VariablesClass.ReferenceActionStructureArray == null)
+                        {
+                            streamwriter.WriteLine(0);
+                            continue;
+                        }
                         int count = 0;
                         for (int i = 0; i < MainForm.VariablesClass.ReferenceActionStructureArray.Length; i++)
                         {
@@ -568,14 +573,15 @@ namespace StochasticUta
 
         /// <summary>
         /// Loads a file in the format written by ButtonSaveRanking_Click. The participant count in
-        /// the file must equal NumberOfParticipants. Any exception during parsing resets the lists
-        /// to participant 1's actions, all unranked, and shows an error.
+        /// the file must equal NumberOfParticipants. Any exception during parsing restores the
+        /// previous rankings, reloads the lists for the current participant, and shows an error.
         /// </summary>
         private void ButtonLoadRanking_Click(object sender, EventArgs e)
         {
             if (OpenRankingDialog.ShowDialog() == DialogResult.OK)
             {
                 ListViewItem item;
+                var previousRankings = ClassForms.RankingProcedureStochasticUtaForm.ReferenceActionStructureArrayArray;
                 try
                 {
                     var filePath = OpenRankingDialog.FileName;
@@ -593,7 +599,8 @@ namespace StochasticUta
                             return;
                         }
                         // The per-participant store is replaced before any participant is read. A
-                        // failure partway leaves it partly filled, which the catch does not undo.
+                        // failure partway leaves it partly filled, and the catch puts the previous
+                        // store back.
                         ClassForms.RankingProcedureStochasticUtaForm.ReferenceActionStructureArrayArray = Array.CreateInstance(typeof(ActionFinalStructure[]), MainForm.NumberOfParticipants);
                         for (int j = 0; j < participants; j++)
                         {
@@ -735,6 +742,10 @@ namespace StochasticUta
                     item.ToolTipText = "Drag Items to change order";
                     this.ListActions.Items.Add(item);
                         }
+
+                    ClassForms.RankingProcedureStochasticUtaForm.ReferenceActionStructureArrayArray = previousRankings;
+                    MainForm.CurrentParticipantStochasticUTARanking -= 1;
+                    ButtonNextParticipant_Click(this, EventArgs.Empty);
 
                     MessageBox.Show(this, "THE REFERENCE SET IN NOT VALID FOR THIS PROBLEM", "TALOS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }

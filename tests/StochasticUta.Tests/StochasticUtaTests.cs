@@ -282,6 +282,11 @@ namespace StochasticUta.Tests
             ClassForms.AlgorithmSelectionForm.ButtonNext.PerformClick();
             FrmRankingProcedureStochasticUta ranking = ClassForms.RankingProcedureStochasticUtaForm;
             Rank("A", "B", "C");
+            // Participant 2 has ranked nothing yet: no actions ranked.
+            string early = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ref");
+            App.Answer(() => ranking.ButtonSave.PerformClick(), form => App.Pick(ranking.SaveRankingDialog, early));
+            Assert.Equal(new[] { "3", "001, A", "002, B", "003, C", "0" }, File.ReadAllLines(early).Skip(1));
+            File.Delete(early);
             ranking.ButtonNextParticipant.PerformClick();
             Rank("B", "A");
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ref");
@@ -301,6 +306,15 @@ namespace StochasticUta.Tests
             string message = null;
             App.Answer(() => message = App.Message(() => ranking.ButtonLoadRanking.PerformClick()), form => App.Pick(ranking.OpenRankingDialog, path));
             Assert.Equal("INVALID REFERENCE SET", message);
+
+            // A file that fails partway leaves the rankings as they were.
+            File.WriteAllLines(path, new[] { "x, 2", "2", "001, A", "002, B", "two" });
+            App.Answer(() => message = App.Message(() => ranking.ButtonLoadRanking.PerformClick()), form => App.Pick(ranking.OpenRankingDialog, path));
+            Assert.Equal("THE REFERENCE SET IN NOT VALID FOR THIS PROBLEM", message);
+            Assert.Equal("2/2", ranking.LabelParticipants.Text);
+            Assert.Equal(new[] { "001 B", "002 A" }, Rows(ranking.ListReferenceActions));
+            ranking.ButtonPrevParticipant.PerformClick();
+            Assert.Equal(new[] { "001 A", "002 B", "003 C" }, Rows(ranking.ListReferenceActions));
             File.Delete(path);
         }
 
