@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -63,7 +64,18 @@ namespace StochasticUta {
 					}
 
 					int p = lpsolve55.lpsolve.read_LP(dirName + "\\LPSolver.lp", (int)lpsolve55.lpsolve.lpsolve_verbosity.IMPORTANT, "");
-					lpsolve55.lpsolve.solve(p);
+					if (p == 0) {
+						MessageBox.Show(this, "THE LINEAR PROGRAM COULD NOT BE READ", "TALOS",
+							MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						return;
+					}
+					int ret = (int)lpsolve55.lpsolve.solve(p);
+					if (ret != (int)lpsolve55.lpsolve.lpsolve_return.OPTIMAL && ret != (int)lpsolve55.lpsolve.lpsolve_return.SUBOPTIMAL) {
+						lpsolve55.lpsolve.delete_lp(p);
+						MessageBox.Show(this, "NO OPTIMAL SOLUTION WAS FOUND (STATUS " + ret + ")", "TALOS",
+							MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						return;
+					}
 					// The output file is set only after solve, so the solver's own messages from
 					// read_LP and solve do not go into Result.txt; the print calls below write
 					// into it.
@@ -91,7 +103,7 @@ namespace StochasticUta {
 							for (int i = 0; i < readString.Length; i++) 
 								if (readString[i] == ' ') spaceIndex = i;
 							newItem = new ListViewItem("[ z ]");
-							newItem.SubItems.Add(Convert.ToSingle(readString.Substring(spaceIndex)).ToString());
+							newItem.SubItems.Add(Convert.ToSingle(readString.Substring(spaceIndex), CultureInfo.InvariantCulture).ToString());
 							lvVariables.Items.Add(newItem);
 						}
 						readString = lpStreamReader.ReadLine();
@@ -118,7 +130,7 @@ namespace StochasticUta {
                                         }
 									}
 									newItem = new ListViewItem(varName);
-									newItem.SubItems.Add(Convert.ToSingle(readString.Substring(spaceIndex)).ToString());
+									newItem.SubItems.Add(Convert.ToSingle(readString.Substring(spaceIndex), CultureInfo.InvariantCulture).ToString());
 									lvVariables.Items.Add(newItem);
 								}
 							} while (readString != String.Empty);
@@ -141,7 +153,7 @@ namespace StochasticUta {
 									newItem = new ListViewItem(varName);
 									// Constraint values are parsed here but never added to the
 									// list.
-									newItem.SubItems.Add(Convert.ToSingle(readString.Substring(spaceIndex)).ToString());
+									newItem.SubItems.Add(Convert.ToSingle(readString.Substring(spaceIndex), CultureInfo.InvariantCulture).ToString());
 								}
 							} while (readString != null);
 						}
@@ -151,6 +163,7 @@ namespace StochasticUta {
 					MessageBox.Show(this, "EXCEPTION: " + exc.Message, "TALOS",
 						MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				} finally {
+					if (lpStreamReader != null) lpStreamReader.Close();
 					// A width of -2 sizes the last column to fill the rest of the list's width.
 					lvVariables.Columns[0].Width = 200;
 					lvVariables.Columns[1].Width = -2;

@@ -19,6 +19,13 @@ namespace lpsolve55
             IMPORTANT = 3
         }
 
+        public enum lpsolve_return
+        {
+            NOMEMORY = -2,
+            OPTIMAL = 0,
+            SUBOPTIMAL = 1
+        }
+
         private static readonly Dictionary<int, IntPtr> models = new Dictionary<int, IntPtr>();
         private static int lastKey;
 
@@ -63,13 +70,13 @@ namespace lpsolve55
         }
 
         /// <summary>
-        /// Solves the model; returns lp_solve's result code (0 = optimal), or -2 (NOMEMORY) for an
-        /// unknown key, as lp_solve has no model to work on.
+        /// Solves the model; returns lp_solve's result code (OPTIMAL, or e.g. 2 for infeasible), or
+        /// NOMEMORY for an unknown key, as lp_solve has no model to work on.
         /// </summary>
-        public static int solve(int lp)
+        public static lpsolve_return solve(int lp)
         {
             IntPtr handle = Find(lp);
-            return handle == IntPtr.Zero ? -2 : native_solve(handle);
+            return handle == IntPtr.Zero ? lpsolve_return.NOMEMORY : (lpsolve_return)native_solve(handle);
         }
 
         /// <summary>

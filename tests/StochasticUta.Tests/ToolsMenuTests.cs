@@ -26,17 +26,19 @@ namespace StochasticUta.Tests
                 solver.lvVariables.Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text));
         }
 
-        [Fact]
-        public void TypoAfterASolveGivesTheFormsMessageNotTheOldResults()
+        [Theory]
+        [InlineData("75", "THE LINEAR PROGRAM COULD NOT BE READ")]
+        [InlineData("75; x >= 80;", "NO OPTIMAL SOLUTION WAS FOUND (STATUS 2)")]
+        public void TypoOrInfeasibleLpAfterASolveGivesTheFormsMessageNotTheOldResults(string end, string expected)
         {
             FrmSolverForLp solver = OpenSolver(App.Start());
             solver.TextBoxLinearProgram.Text = Lp;
             solver.ButtonSolve.PerformClick();
 
-            solver.TextBoxLinearProgram.Text = Lp.Replace("75;", "75");
+            solver.TextBoxLinearProgram.Text = Lp.Replace("75;", end);
             string message = App.Message(() => solver.ButtonSolve.PerformClick());
 
-            Assert.StartsWith("EXCEPTION:", message);
+            Assert.Equal(expected, message);
             Assert.Empty(solver.lvVariables.Items);
         }
 
