@@ -191,6 +191,9 @@ namespace StochasticUta
         /// </summary>
         public void SolveProblem()
         {
+            if (SolvingProblem == true)
+                return;
+
             try
             {
                 // DoEvents is called throughout the run, so the Solve button could fire again.
