@@ -354,14 +354,14 @@ namespace StochasticUta
 
                                 // Dividing by the criterion weight turns the weighted marginal
                                 // back into an unweighted one. For example, 0.12 with weight 0.4
-                                // gives 0.3. A zero weight produces Infinity or NaN in the file.
-                                x1 = Decimals[0] / CriterionWeight[j];
+                                // gives 0.3. A zero weight gives 0.
+                                x1 = CriterionWeight[j] != 0 ? Decimals[0] / CriterionWeight[j] : 0;
 
                                 ClassForms.DataComparisonForm.CheckAct1Marg.SelectedIndex = i + 1;
 
                                 Decimals = ClassForms.DataComparisonForm.ChartMarginal.Series[0].Points[j].YValues;
 
-                                x2 = Decimals[0] / CriterionWeight[j];
+                                x2 = CriterionWeight[j] != 0 ? Decimals[0] / CriterionWeight[j] : 0;
 
                                 // Each value written is the next action's unweighted marginal
                                 // minus this action's.
