@@ -115,7 +115,7 @@ namespace StochasticUta.Tests
         [InlineData(1, "Discrete Beta-Binomial", "TrackAlpha", 2, "TrackBeta", 3, "bnb [2;3]")]
         [InlineData(1, "Discrete Gamma-Poisson", "TrackAlpha", 2, "TrackBeta", 3, "gmp [2;3]")]
         [InlineData(2, "Continuous Uniform", "TrackAlpha", 2, "TrackBeta", 4, "uni [2;4]")]
-        [InlineData(2, "Continuous Normal", "TrackMi", 5, "TrackSigma", 2, "nrm [5;2]")]
+        [InlineData(2, "Continuous Normal", "TrackMi", 5, "TrackSigma", 2, "nrm [2;5]")]
         [InlineData(2, "Continuous Gamma", "TrackAlpha", 2, "TrackBeta", 3, "gam [2;3]")]
         [InlineData(2, "Continuous Beta", "TrackAlpha", 2, "TrackBeta", 3, "bet [2;3]")]
         public void EachDialogYieldsTheTaggedStringTheReadersParse(int criterion, string distribution, string first, int a, string second, int b, string expected)
