@@ -365,16 +365,16 @@ namespace StochasticUta
         /// </summary>
         public int get_w_array_idx(ArrayList list, object obj)
         {
-            int counter = 0, num1 = 0;
+            int counter = 0, entryLength = 0;
             for (int i = 0; i < list.Count; i++)
             {
-                num1 = ((int[])list[i]).Length;
+                entryLength = ((int[])list[i]).Length;
                 counter = 0;
-                for (int j = 0; j < num1; j++)
-                    for (int k = 0; k < num1; k++)
+                for (int j = 0; j < entryLength; j++)
+                    for (int k = 0; k < entryLength; k++)
                         if (((int[])list[i])[j] == ((int[])obj)[k])
                             counter++;
-                if (counter == num1)
+                if (counter == entryLength)
                     return i;
             }
             return -1;
@@ -1427,15 +1427,15 @@ namespace StochasticUta
         public bool check_if_exists(ArrayList list, int[] Item)
         {
             Array.Sort(Item);
-            int counter = 0, num = 0;
+            int counter = 0, entryLength = 0;
             for (int i = 0; i < list.Count; i++)
             {
-                num = ((int[])list[i]).Length;
+                entryLength = ((int[])list[i]).Length;
                 counter = 0;                
-                for (int j = 0; j < num; j++)
+                for (int j = 0; j < entryLength; j++)
                     if (((int[])list[i])[j] == Item[j])
                             counter++;                
-                if (counter == num)
+                if (counter == entryLength)
                     return true;
             }
             return false;

@@ -416,9 +416,9 @@ namespace StochasticUta
                 {
                     MainForm.VariablesClass.ReferenceActionStructureArray[iterator].ActionRank = this.ListReferenceActions.Items[iterator].SubItems[0].Text;
                     MainForm.VariablesClass.ReferenceActionStructureArray[iterator].ActionName = this.ListReferenceActions.Items[iterator].SubItems[1].Text;
-                    int num3 = this.ListReferenceActions.Items[iterator].SubItems.Count - 2;
-                    MainForm.VariablesClass.ReferenceActionStructureArray[iterator].FinalSegmentProbabilityWithSegments = new string[num3];
-                    for (int j = 0; j < num3; j++)
+                    int valueCount = this.ListReferenceActions.Items[iterator].SubItems.Count - 2;
+                    MainForm.VariablesClass.ReferenceActionStructureArray[iterator].FinalSegmentProbabilityWithSegments = new string[valueCount];
+                    for (int j = 0; j < valueCount; j++)
                     {
                         MainForm.VariablesClass.ReferenceActionStructureArray[iterator].FinalSegmentProbabilityWithSegments[j] = this.ListReferenceActions.Items[iterator].SubItems[j + 2].Text;
                     }
@@ -427,9 +427,9 @@ namespace StochasticUta
                 {
                     MainForm.VariablesClass.ReferenceActionStructureArray[iterator + i].ActionRank = "null";
                     MainForm.VariablesClass.ReferenceActionStructureArray[iterator + i].ActionName = this.ListActions.Items[iterator].SubItems[1].Text;
-                    int num4 = this.ListActions.Items[iterator].SubItems.Count - 2;
-                    MainForm.VariablesClass.ReferenceActionStructureArray[iterator + i].FinalSegmentProbabilityWithSegments = new string[num4];
-                    for (int j = 0; j < num4; j++)
+                    int valueCount = this.ListActions.Items[iterator].SubItems.Count - 2;
+                    MainForm.VariablesClass.ReferenceActionStructureArray[iterator + i].FinalSegmentProbabilityWithSegments = new string[valueCount];
+                    for (int j = 0; j < valueCount; j++)
                     {
                         MainForm.VariablesClass.ReferenceActionStructureArray[iterator + i].FinalSegmentProbabilityWithSegments[j] = this.ListActions.Items[iterator].SubItems[j + 2].Text;
                     }
