@@ -328,20 +328,20 @@ namespace StochasticUta
                 else if (strDistributionName == "nrm")
                 {
                     int s;
-                    double miu;
-                    double teta;
+                    double variance;
+                    double mean;
                     // Unlike the discrete procedure, the continuous branches read segment counts
                     // and names from MainForm.VariablesClass, so MainForm must be set before a
                     // continuous criterion is selected; a null MainForm throws and shows the error
                     // message.
                     s = MainForm.VariablesClass.CriterionNumberOfSegments[CriterionId] - 1;
-                    miu = Double.Parse((strDistributionValues).Split(';')[0]);
-                    teta = Double.Parse((strDistributionValues).Split(';')[1]);
+                    variance = Double.Parse((strDistributionValues).Split(';')[0]);
+                    mean = Double.Parse((strDistributionValues).Split(';')[1]);
                     dblDistributionArray = new double[s + 1];
                     for (int i = 0; i <= s; i++)
                     {
                         dblDistributionArray[i] =
-                        Math.Round(1 / (Math.Sqrt(miu) * Math.Sqrt(2 * Math.PI)) * Math.Pow(Math.E, -Math.Pow(i - teta, 2) / (2 * miu)), 3);
+                        Math.Round(1 / (Math.Sqrt(variance) * Math.Sqrt(2 * Math.PI)) * Math.Pow(Math.E, -Math.Pow(i - mean, 2) / (2 * variance)), 3);
                     }
                     strSegments = MainForm.VariablesClass.CriterionSegmentStructureArray[CriterionId].CriterionSegmentName;
                 }

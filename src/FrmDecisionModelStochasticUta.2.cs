@@ -380,14 +380,14 @@ namespace StochasticUta
                                     else if (CriterionSegmentNameTypeSpecial == "nrm")
                                     {
                                         int n = MainForm.VariablesClass.CriterionNumberOfSegmentsSpecial[i1] - 1;
-                                        double mu = double.Parse(MyString2.Split(';')[0]);
-                                        double sigma = double.Parse(MyString2.Split(';')[1]);
+                                        double variance = double.Parse(MyString2.Split(';')[0]);
+                                        double mean = double.Parse(MyString2.Split(';')[1]);
                                         for (int i = 0; i <= n; i++)
                                         {
                                             FinalSegProb[i] += Math.Round(
                                                 (
-                                                (1 / (Math.Sqrt(mu) * Math.Sqrt(2 * Math.PI)) *
-                                                Math.Pow(Math.E, -Math.Pow((i - sigma), 2) / (2 * mu))
+                                                (1 / (Math.Sqrt(variance) * Math.Sqrt(2 * Math.PI)) *
+                                                Math.Pow(Math.E, -Math.Pow((i - mean), 2) / (2 * variance))
                                                 )) / MainForm.NumberOfParticipants, 3);
                                         }
 

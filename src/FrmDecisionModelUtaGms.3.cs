@@ -334,10 +334,10 @@ namespace StochasticUta
                                     else if (filler == "nrm")
                                     {
                                         int n = ParentForm.VariablesClass.CriterionNumberOfSegmentsSpecial[CriterionIndex] - 1;
-                                        double mu = double.Parse(FinalSegmentProbability.Split(';')[0]);
-                                        double sigma = double.Parse(FinalSegmentProbability.Split(';')[1]);
+                                        double variance = double.Parse(FinalSegmentProbability.Split(';')[0]);
+                                        double mean = double.Parse(FinalSegmentProbability.Split(';')[1]);
                                         for (int x = 0; x <= n; x++)
-                                            Value[x] += Math.Round((1 / (Math.Sqrt(mu) * Math.Sqrt(2 * Math.PI)) * Math.Pow(Math.E, -Math.Pow((x - sigma), 2) / (2 * mu))) / ParentForm.NumberOfParticipants, 3);
+                                            Value[x] += Math.Round((1 / (Math.Sqrt(variance) * Math.Sqrt(2 * Math.PI)) * Math.Pow(Math.E, -Math.Pow((x - mean), 2) / (2 * variance))) / ParentForm.NumberOfParticipants, 3);
                                         GroupingName = ParentForm.VariablesClass.CriterionSegmentStructureArray[CriterionIndex].CriterionSegmentNameSpecial;
                                     }
                                     else if (filler == "gam")
