@@ -1,5 +1,5 @@
 // Stand-in for the lpsolve55 .NET wrapper (lpsolve55.dll), which can't be had here: no
-// registry here serves it. It hands the calls of SolverForLp.cs.cs on to Debian's native
+// registry here serves it. It hands the calls of FrmSolverForLp.cs on to Debian's native
 // liblpsolve55.so (package lp-solve), which lives in a folder that is not on the loader path,
 // hence the full path below. The native lp handles are pointers, so they are kept in a table
 // behind int keys; 0 means "no model" (read_LP failed).
