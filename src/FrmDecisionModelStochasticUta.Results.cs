@@ -85,8 +85,8 @@ namespace StochasticUta
 				string[] actionFunctionSegmentPosibility = actionFinalStructureWithUtilities.ActionFunctionSegmentPosibility;
 				foreach (string posibility in actionFunctionSegmentPosibility)
 				{
-					globalUtility += (double)Convert.ToSingle(posibility) * Convert.ToDouble(this.uUtilities[utilityIndex].Split(new char[1] { '=' })[1]);
-					globalUtilityNormal += (double)Convert.ToSingle(posibility) * Convert.ToDouble(this.uUtilitiesNormal[utilityIndex].Split(new char[1] { '=' })[1]);
+					globalUtility += Convert.ToSingle(posibility) * Convert.ToDouble(this.uUtilities[utilityIndex].Split(new char[1] { '=' })[1]);
+					globalUtilityNormal += Convert.ToSingle(posibility) * Convert.ToDouble(this.uUtilitiesNormal[utilityIndex].Split(new char[1] { '=' })[1]);
 					utilityIndex++;
 				}
 				// The ranking step named the entries in its own list's order; they take the solved
@@ -382,11 +382,11 @@ namespace StochasticUta
 					// n*Σx² - (Σx)² is n² times the variance of the steps. It is rounded to 5
 					// places so that rounding noise cannot make it slightly negative before the
 					// square root.
-					deviationTotal += Math.Sqrt(Math.Round(squaresTotal * (double)(ClassForms.MarginalUtilityFunctionForm.ListUtilitiesNormal.Items.Count - 2) - squaredSum, 5));
+					deviationTotal += Math.Sqrt(Math.Round(squaresTotal * (ClassForms.MarginalUtilityFunctionForm.ListUtilitiesNormal.Items.Count - 2) - squaredSum, 5));
 				}
 				// With 2 segments, (N-1) - 1 is 0, so the denominator is zero and the index is not
 				// finite.
-				stabilityIndex = 1.0 - 1.0 / (double)(MainForm.VariablesClass.CriterionNumberOfSegmentsSpecial[i] - 1) * (deviationTotal / ((double)(ClassForms.MarginalUtilityFunctionForm.ListUtilitiesNormal.Items.Count - 2) / (double)(MainForm.VariablesClass.CriterionNumberOfSegmentsSpecial[i] - 1) * Math.Sqrt((double)(MainForm.VariablesClass.CriterionNumberOfSegmentsSpecial[i] - 1) - 1.0)));
+				stabilityIndex = 1.0 - 1.0 / (MainForm.VariablesClass.CriterionNumberOfSegmentsSpecial[i] - 1) * (deviationTotal / ((double)(ClassForms.MarginalUtilityFunctionForm.ListUtilitiesNormal.Items.Count - 2) / (MainForm.VariablesClass.CriterionNumberOfSegmentsSpecial[i] - 1) * Math.Sqrt(MainForm.VariablesClass.CriterionNumberOfSegmentsSpecial[i] - 1 - 1.0)));
 				Array.Resize(ref labels, labels.Length + 1);
 				labels[labels.Length - 1] = $"ASI_b[{i + 1}]";
 				Array.Resize(ref values, values.Length + 1);
@@ -402,7 +402,7 @@ namespace StochasticUta
 			{
 				// The average is taken from the bound chart points, so it includes every criterion
 				// just plotted.
-				average += ClassForms.IndexAnalysisForm.ChartCol.Series[0].Points[l].YValues[0] / (double)ClassForms.IndexAnalysisForm.ChartCol.Series[0].Points.Count;
+				average += ClassForms.IndexAnalysisForm.ChartCol.Series[0].Points[l].YValues[0] / ClassForms.IndexAnalysisForm.ChartCol.Series[0].Points.Count;
 			}
 			values[values.Length - 1] = Math.Round(average, 2);
 			ClassForms.IndexAnalysisForm.ChartCol.Series[1].Points.DataBindXY(labels, values);
@@ -461,8 +461,8 @@ namespace StochasticUta
 						// Both rank series are centred on (rankedCount+1)/2, the mean of ranks 1
 						// to rankedCount, and unranked actions are skipped. If either series has
 						// zero variance, the correlation is NaN.
-						double computedDeviation = (double)Convert.ToInt16(ClassForms.UtilitiesOfTheActionsForm.ListActionGlobalUtilitysDataRank.Items[n].SubItems[m].Text) - (double)(rankedCount + 1) / 2.0;
-						double givenDeviation = (double)Convert.ToInt16(ranks[n].ActionRank) - (double)(rankedCount + 1) / 2.0;
+						double computedDeviation = Convert.ToInt16(ClassForms.UtilitiesOfTheActionsForm.ListActionGlobalUtilitysDataRank.Items[n].SubItems[m].Text) - (rankedCount + 1) / 2.0;
+						double givenDeviation = Convert.ToInt16(ranks[n].ActionRank) - (rankedCount + 1) / 2.0;
 						covariance += computedDeviation * givenDeviation;
 						computedVariance += Math.Pow(computedDeviation, 2.0);
 						givenVariance += Math.Pow(givenDeviation, 2.0);
@@ -477,7 +477,7 @@ namespace StochasticUta
 			// value is then replaced with that average.
 			for (int index = 1; index < ClassForms.IndexAnalysisForm.lvSpearman.Items.Count - 1; index++)
 			{
-				average += Convert.ToDouble(ClassForms.IndexAnalysisForm.lvSpearman.Items[index].SubItems[1].Text.Split(new char[1] { '%' })[0]) / (double)(ClassForms.IndexAnalysisForm.lvSpearman.Items.Count - 2);
+				average += Convert.ToDouble(ClassForms.IndexAnalysisForm.lvSpearman.Items[index].SubItems[1].Text.Split(new char[1] { '%' })[0]) / (ClassForms.IndexAnalysisForm.lvSpearman.Items.Count - 2);
 			}
 			ClassForms.IndexAnalysisForm.lvSpearman.Items[ClassForms.IndexAnalysisForm.lvSpearman.Items.Count - 1].SubItems[1].Text = $"{Math.Round(average, 2):0.00}" + "%";
 		}

@@ -169,7 +169,7 @@ namespace StochasticUta
                         // A preference needs a utility gap of at least Deltavalue, rounded to 4
                         // places.
                         SimplexTableRowsArray[SimplexTableRowsArray.Length - 1]._rhs =
-                            Math.Round((double) Deltavalue, 4);
+                            Math.Round(Deltavalue, 4);
 
                         // Each earlier row gains two zeros for the surplus and artificial columns
                         // this row is about to add, which keeps every row the same width.
