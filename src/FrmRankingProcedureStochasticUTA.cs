@@ -726,23 +726,6 @@ namespace StochasticUta
                 }
                 catch (Exception)
                 {
-                    this.ListReferenceActions.Items.Clear();
-                    this.ListActions.Items.Clear();
-                    MainForm.VariablesClass.ActionFinalStructureArray = (ActionFinalStructure[])ClassForms.ListOfActionsForm.ActionFinalStructureArrayArray.GetValue(0);
-                    for (int iterator=0; iterator < MainForm.VariablesClass.ActionFinalStructureArray.Length; iterator++)
-                    {
-                    item = new ListViewItem();
-                    item.Text = "u/o";
-                    item.SubItems.Add(MainForm.VariablesClass.ActionFinalStructureArray[iterator].ActionName);
-                    for (int j = 0; j < MainForm.VariablesClass.ActionFinalStructureArray[iterator].FinalSegmentProbabilityWithSegments.Length; j++)
-                    {
-                        item.SubItems.Add(MainForm.VariablesClass.ActionFinalStructureArray[iterator].FinalSegmentProbabilityWithSegments[j]);
-
-                    }
-                    item.ToolTipText = "Drag Items to change order";
-                    this.ListActions.Items.Add(item);
-                        }
-
                     ClassForms.RankingProcedureStochasticUtaForm.ReferenceActionStructureArrayArray = previousRankings;
                     MainForm.CurrentParticipantStochasticUTARanking -= 1;
                     ButtonNextParticipant_Click(this, EventArgs.Empty);
