@@ -69,10 +69,10 @@ namespace StochasticUta {
 							MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						return;
 					}
-					int ret = (int)lpsolve55.lpsolve.solve(p);
-					if (ret != (int)lpsolve55.lpsolve.lpsolve_return.OPTIMAL && ret != (int)lpsolve55.lpsolve.lpsolve_return.SUBOPTIMAL) {
+					lpsolve55.lpsolve.lpsolve_return ret = lpsolve55.lpsolve.solve(p);
+					if (ret != lpsolve55.lpsolve.lpsolve_return.OPTIMAL && ret != lpsolve55.lpsolve.lpsolve_return.SUBOPTIMAL) {
 						lpsolve55.lpsolve.delete_lp(p);
-						MessageBox.Show(this, "NO OPTIMAL SOLUTION WAS FOUND (STATUS " + ret + ")", "TALOS",
+						MessageBox.Show(this, "NO OPTIMAL SOLUTION WAS FOUND (STATUS " + (int)ret + ")", "TALOS",
 							MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						return;
 					}
