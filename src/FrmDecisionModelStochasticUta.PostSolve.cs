@@ -183,7 +183,7 @@ namespace StochasticUta
 
                         sSolver = new ClassSimplexSolver(true);
                         sSolver.TotalGamma = GlobalPreferenceThreshold;
-                        sSolver.TotalGamma = CriteriaPreferenceThreshold;
+                        sSolver.criteriaGamma = CriteriaPreferenceThreshold;
                         // rows and cols are taken from the rebuilt table. Every row must have the
                         // width of row 0 for set_matrix_row to line up.
                         sSolver.rows = SimplexTableRowsArray.Length;
@@ -631,7 +631,7 @@ namespace StochasticUta
 
                         sSolver = new ClassSimplexSolver(true);
                         sSolver.TotalGamma = GlobalPreferenceThreshold;
-                        sSolver.TotalGamma = CriteriaPreferenceThreshold;
+                        sSolver.criteriaGamma = CriteriaPreferenceThreshold;
                         sSolver.rows = SimplexTableRowsArray.Length;
                         sSolver.cols = SimplexTableRowsArray[0]._row.Length;
                         sSolver._variables = sSolver.cols;
@@ -1609,7 +1609,7 @@ namespace StochasticUta
 
                         sSolver = new ClassSimplexSolver(true);
                         sSolver.TotalGamma = GlobalPreferenceThreshold;
-                        sSolver.TotalGamma = CriteriaPreferenceThreshold;
+                        sSolver.criteriaGamma = CriteriaPreferenceThreshold;
                         sSolver.rows = SimplexTableRowsArray.Length;
                         sSolver.cols = SimplexTableRowsArray[0]._row.Length;
                         sSolver._variables = sSolver.cols;
@@ -2005,7 +2005,7 @@ namespace StochasticUta
 
                         sSolver = new ClassSimplexSolver(true);
                         sSolver.TotalGamma = GlobalPreferenceThreshold;
-                        sSolver.TotalGamma = CriteriaPreferenceThreshold;
+                        sSolver.criteriaGamma = CriteriaPreferenceThreshold;
                         sSolver.rows = SimplexTableRowsArray.Length;
                         sSolver.cols = SimplexTableRowsArray[0]._row.Length;
                         sSolver._variables = sSolver.cols;

@@ -330,9 +330,7 @@ namespace StochasticUta
             }
 
             sSolver.TotalGamma = GlobalPreferenceThreshold;
-            // This assignment overwrites the one on the line before, so only
-            // CriteriaPreferenceThreshold reaches the solver.
-            sSolver.TotalGamma = CriteriaPreferenceThreshold;
+            sSolver.criteriaGamma = CriteriaPreferenceThreshold;
             sSolver.rows = SimplexTableRowsArray.Length;
             sSolver.cols = SimplexTableRowsArray[0]._row.Length;
             sSolver._variables = sSolver.cols;

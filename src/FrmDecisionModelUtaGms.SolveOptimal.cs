@@ -270,10 +270,8 @@ namespace StochasticUta
 
                     #region SIMPLEX SOLVER MAIN
 
-                    // This assignment is overwritten on the next line, so TotalGamma ends up set
-                    // to CriteriaPreferenceThreshold.
                     sSolver.TotalGamma = GlobalPreferenceThreshold;
-                    sSolver.TotalGamma = CriteriaPreferenceThreshold;
+                    sSolver.criteriaGamma = CriteriaPreferenceThreshold;
                     // The solver is reused for every solve. Every one of these setters is called
                     // again so that no state carries over from the previous program.
                     sSolver.rows = SimplexTableRowsArray.Length;
@@ -546,7 +544,7 @@ namespace StochasticUta
                     #region SIMPLEX SOLVER MAIN
 
                     sSolver.TotalGamma = GlobalPreferenceThreshold;
-                    sSolver.TotalGamma = CriteriaPreferenceThreshold;
+                    sSolver.criteriaGamma = CriteriaPreferenceThreshold;
                     sSolver.rows = SimplexTableRowsArray.Length;
                     sSolver.cols = SimplexTableRowsArray[0]._row.Length;
                     sSolver._variables = sSolver.cols;
