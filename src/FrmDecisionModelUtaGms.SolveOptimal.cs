@@ -750,12 +750,12 @@ namespace StochasticUta
             }
 
             double tau = 0;
-            // tau averages the last-column cell over the solve rows, leaving out the Average row.
+            // tau averages the objective cell over the solve rows, leaving out the Average row.
             // Reading that cell by column count works only when each row's objective cell sits
             // directly after the header columns.
             for (int j = 0; j < ClassForms.ResultsForm.ListResults.Items.Count - 1; j++)
             {
-                tau += Convert.ToDouble(ClassForms.ResultsForm.ListResults.Items[j].SubItems[ClassForms.ResultsForm.ListResults.Columns.Count - 1].Text);
+                tau += Convert.ToDouble(ClassForms.ResultsForm.ListResults.Items[j].SubItems[ClassForms.ResultsForm.ListResults.Columns.Count].Text);
             }
 
             ClassForms.ResultsForm.ListResults.Items[ClassForms.ResultsForm.ListResults.Items.Count - 1].SubItems.Add(

@@ -33,6 +33,11 @@ namespace StochasticUta.Tests
             Assert.True(model.Visible && !ClassForms.DecisionModelStochasticUtaForm.Visible);
             Assert.StartsWith("NEW SOLUTION HAS BEEN FOUND AT", model.ButtonSolved.Text);
             Assert.True(main.MenuRes.Enabled && main.MenuCrWeights.Enabled && main.MenuUtilities.Enabled && main.MenuValuesOfTheActions.Enabled && main.MenuDataComparison.Enabled && main.MenuRobustness.Enabled);
+            // Each solve row ends with its objective, after the header's cells; the Average row
+            // ends with their mean.
+            ListView results = ClassForms.ResultsForm.ListResults;
+            double[] objectives = results.Items.Cast<ListViewItem>().Select(row => Convert.ToDouble(row.SubItems[results.Columns.Count].Text)).ToArray();
+            Assert.Equal(Math.Round(objectives.Take(objectives.Length - 1).Average(), 3), objectives.Last());
             App.Raise(model, "ButtonUtaGms_Click");
             Assert.True(ClassForms.UtaGmsAnalysisForm.Visible);
             Assert.Equal("A ≻ N B A ≻ P B", Relations("A", "B"));
