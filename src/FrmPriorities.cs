@@ -396,7 +396,7 @@ namespace StochasticUta {
                 // noofalts was set to tmax.
                 for (decvar = glbstructs.ncriti + 2 * (glbstructs.noofalts) + 2; decvar < glbstructs.ncriti + 3 * (tmax) + 2; decvar++)
                     _objective[decvar] = 0.0;
-                for (decvar = glbstructs.ncriti + 3 * glbstructs.noofalts + 2; decvar < glbstructs.ncriti + 4 * (glbstructs.noofalts) + 3; decvar++)
+                for (decvar = glbstructs.ncriti + 3 * glbstructs.noofalts + 2; decvar < glbstructs.ncriti + 4 * (glbstructs.noofalts) + 4; decvar++)
                     _objective[decvar] = (-mtilde);
 
                 sSolver.rows = SimplexRowsArray.Length;
@@ -490,7 +490,7 @@ namespace StochasticUta {
                     _objective[decvar] = 0.0;
                 for (decvar = glbstructs.ncriti + 2 * (glbstructs.noofalts) + 2; decvar < glbstructs.ncriti + 3 * (tmax) + 2; decvar++)
                     _objective[decvar] = 0.0;
-                for (decvar = glbstructs.ncriti + 3 * glbstructs.noofalts + 2; decvar < glbstructs.ncriti + 4 * (glbstructs.noofalts) + 3; decvar++)
+                for (decvar = glbstructs.ncriti + 3 * glbstructs.noofalts + 2; decvar < glbstructs.ncriti + 4 * (glbstructs.noofalts) + 4; decvar++)
                     _objective[decvar] = (-mtilde);
 
                 sSolver.rows = SimplexRowsArray.Length;
