@@ -384,9 +384,9 @@ namespace StochasticUta
 					// square root.
 					deviationTotal += Math.Sqrt(Math.Round(squaresTotal * (ClassForms.MarginalUtilityFunctionForm.ListUtilitiesNormal.Items.Count - 2) - squaredSum, 5));
 				}
-				// With 2 segments, (N-1) - 1 is 0, so the denominator is zero and the index is not
-				// finite.
-				stabilityIndex = 1.0 - 1.0 / (MainForm.VariablesClass.CriterionNumberOfSegmentsSpecial[i] - 1) * (deviationTotal / ((double)(ClassForms.MarginalUtilityFunctionForm.ListUtilitiesNormal.Items.Count - 2) / (MainForm.VariablesClass.CriterionNumberOfSegmentsSpecial[i] - 1) * Math.Sqrt(MainForm.VariablesClass.CriterionNumberOfSegmentsSpecial[i] - 1 - 1.0)));
+				// With 2 segments the one increment holds the whole function, so its shape cannot
+				// vary and the index is 1; the formula would divide by Sqrt((N-1) - 1) = 0.
+				stabilityIndex = MainForm.VariablesClass.CriterionNumberOfSegmentsSpecial[i] > 2 ? 1.0 - 1.0 / (MainForm.VariablesClass.CriterionNumberOfSegmentsSpecial[i] - 1) * (deviationTotal / ((double)(ClassForms.MarginalUtilityFunctionForm.ListUtilitiesNormal.Items.Count - 2) / (MainForm.VariablesClass.CriterionNumberOfSegmentsSpecial[i] - 1) * Math.Sqrt(MainForm.VariablesClass.CriterionNumberOfSegmentsSpecial[i] - 1 - 1.0))) : 1.0;
 				Array.Resize(ref labels, labels.Length + 1);
 				labels[labels.Length - 1] = $"ASI_b[{i + 1}]";
 				Array.Resize(ref values, values.Length + 1);

@@ -385,8 +385,9 @@ namespace StochasticUta
 				}
 				double sampleCount = ClassForms.MarginalUtilityFunctionForm.ListUtilitiesNormal.Items.Count - 2;
 				double increments = MainForm.VariablesClass.CriterionNumberOfSegmentsSpecial[i] - 1;
-				// With two breakpoints increments is 1, so Sqrt(0) makes the divisor zero.
-				stabilityIndex = 1.0 - 1.0 / increments * (deviationTotal / (sampleCount / increments * Math.Sqrt(increments - 1.0)));
+				// With two breakpoints the one increment holds the whole function, so its shape
+				// cannot vary and the index is 1; the formula would divide by Sqrt(0).
+				stabilityIndex = increments > 1 ? 1.0 - 1.0 / increments * (deviationTotal / (sampleCount / increments * Math.Sqrt(increments - 1.0))) : 1.0;
 				Array.Resize<string>(ref labels, labels.Length + 1);
 				labels[labels.Length - 1] = "ASI_b[" + (i + 1) + "]";
 				Array.Resize<double>(ref values, values.Length + 1);

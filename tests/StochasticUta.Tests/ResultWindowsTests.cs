@@ -209,6 +209,19 @@ namespace StochasticUta.Tests
         }
 
         [Fact]
+        public void IndexAnalysisGivesACriterionOfOneIncrementFullStability()
+        {
+            // c2 over 0..10 in three segments with its best value 5: the distances 5, 0, 5 leave
+            // two breakpoints, one increment.
+            StochasticUtaTests.Project(continuous: true, best: "5");
+            ClassForms.AlgorithmSelectionForm.ButtonNext.PerformClick();
+            StochasticUtaTests.Rank("A", "B", "C");
+            ClassForms.RankingProcedureStochasticUtaForm.ButtonNext.PerformClick();
+            Click("ButtonIndexAnalysis");
+            Assert.Equal("ASI_b[2] 100", Points(ClassForms.IndexAnalysisForm.ChartCol.Series[0])[1]);
+        }
+
+        [Fact]
         public void ProfileShowsTheModelOfTheReferenceActionsAndExtrapolatesTheOthers()
         {
             Solved();

@@ -23,10 +23,11 @@ namespace StochasticUta.Tests
         /// <summary>
         /// From the program's start up to the algorithm selection: the criteria step gets c1 and c2
         /// (three segments, increasing; c2 continuous over 0..10 when asked, c1's criterion function
-        /// defined as it is offered when asked), the actions step gets one action a row of values
-        /// (A, B, ...) for each participant, participant p taking the values p rows further down.
+        /// defined as it is offered when asked, c2's best value set when given), the actions step
+        /// gets one action a row of values (A, B, ...) for each participant, participant p taking
+        /// the values p rows further down.
         /// </summary>
-        internal static FrmMain Project(int participants = 1, string[][] values = null, bool continuous = false, bool predefined = false)
+        internal static FrmMain Project(int participants = 1, string[][] values = null, bool continuous = false, bool predefined = false, string best = null)
         {
             values = values ?? Values;
             FrmMain main = App.Start();
@@ -48,6 +49,15 @@ namespace StochasticUta.Tests
             {
                 criteria.ListCriteria.Items[0].Selected = true;
                 App.Answer(() => App.Raise(criteria, "DefineCriterionFunctionToolStripMenuItem_Click"), form => form.DialogResult = DialogResult.OK);
+            }
+            if (best != null)
+            {
+                criteria.ListCriteria.Items[1].Selected = true;
+                App.Answer<FrmBestValueOfTheCriterion>(() => criteria.DefineToolStripMenuItem.PerformClick(), dialog =>
+                {
+                    dialog.TextValue.Text = best;
+                    dialog.ButtonNext.PerformClick();
+                });
             }
             criteria.ButtonNext.PerformClick();
 
